@@ -1,0 +1,4 @@
+namespace UnityEngine
+{
+    public enum GROUP_TABLE { WIN, LOST, TIED, POINTS }
+}

@@ -1,0 +1,9 @@
+namespace UnityEngine
+{
+	public enum LAFT_POWER
+	{
+		LOW,
+		MEDIUM,
+		HIGH
+	}
+}

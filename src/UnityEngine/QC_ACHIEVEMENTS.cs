@@ -1,0 +1,7 @@
+namespace UnityEngine
+{
+	public enum QC_ACHIEVEMENTS
+	{
+		FIRST_Q
+	}
+}

@@ -1,0 +1,13 @@
+namespace UnityEngine
+{
+	public enum STORE
+	{
+		SPRING_BAT,
+		VAMPIRE_BATSMAN,
+		BAT_MAD_UMPIRE,
+		JUMP_TO_SEMIFINAL,
+		SPEED_BALL,
+		FIRE_BALL,
+		BALL_MAD_UMPIRE
+	}
+}

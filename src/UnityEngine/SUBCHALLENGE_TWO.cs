@@ -1,0 +1,12 @@
+namespace UnityEngine
+{
+	public enum SUBCHALLENGE_TWO
+	{
+		SUB_CHALLENGE_1,
+		SUB_CHALLENGE_2,
+		SUB_CHALLENGE_3,
+		SUB_CHALLENGE_4,
+		SUB_CHALLENGE_5,
+		NONE
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI.Extensions;
+
+namespace UnityEngine.UI.Extensions.ColorPicker
+{
+	public enum ColorValues
+	{
+		R,
+		G,
+		B,
+		A,
+		Hue,
+		Saturation,
+		Value
+	}
+}
