@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class SwipeScrollableObjects1 : MonoBehaviour
 {
+    GUIManager gui { get { return GUIManager.SharedInstance; } }
     public SwipeControl2 swipeCtrl;
     public Transform[] obj = new Transform[0];
     public float maxXPos = 115;

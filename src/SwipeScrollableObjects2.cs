@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class SwipeScrollableObjects2 : MonoBehaviour
 {
+    GUIManager gui { get { return GUIManager.SharedInstance; } }
     public SwipeControl3 swipeCtrl;
     public Transform[] obj = new Transform[0];
     public float maxXPos = 115;

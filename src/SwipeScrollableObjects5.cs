@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class SwipeScrollableObjects5 : MonoBehaviour
 {
+    GUIManager gui { get { return GUIManager.SharedInstance; } }
 
     public SwipeControl3 swipeCtrl;
     public Transform[] obj = new Transform[0];

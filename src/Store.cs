@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// The power-ups shop: an item bought with coins is unlocked (PlayerPrefs key = its name in GameManager.StoreProducts, 1 = owned)
+// until it is used in a match; the owned batting and bowling powers are listed for the match's power-up buttons.
+public class Store : MonoBehaviour
+{
+	public static Store SharedInstance;
+	public static int newAlertCount;
+
+	public List<STORE> StoreBattingUnLockList = new List<STORE>();
+	public List<STORE> StoreBowlingUnLockList = new List<STORE>();
+
+	STORE[] battingPowers = { STORE.SPRING_BAT, STORE.VAMPIRE_BATSMAN, STORE.BAT_MAD_UMPIRE };
+	STORE[] bowlingPowers = { STORE.SPEED_BALL, STORE.FIRE_BALL, STORE.BALL_MAD_UMPIRE };
+
+	void Awake()
+	{
+		SharedInstance = this;
+	}
+
+	void Start()
+	{
+		StoreBattingUnLockList.Clear();
+		StoreBowlingUnLockList.Clear();
+		foreach (STORE item in battingPowers)
+		{
+			if (isUnLock(item))
+			{
+				StoreBattingUnLockList.Add(item);
+			}
+		}
+		foreach (STORE item in bowlingPowers)
+		{
+			if (isUnLock(item))
+			{
+				StoreBowlingUnLockList.Add(item);
+			}
+		}
+	}
+
+	string Key(STORE item)
+	{
+		return GameManager.SharedInstance.StoreProducts[(int)item];
+	}
+
+	public bool isUnLock(STORE item)
+	{
+		return PlayerPrefs.GetInt(Key(item)) == 1;
+	}
+
+	// buy: the price is taken from the coins, then the purchase (or the not enough coins) popup shows
+	public void UnLock(STORE item)
+	{
+		GameManager gameManager = GameManager.SharedInstance;
+		int price = gameManager.StoreCoinsBuyValue[(int)item];
+		if (gameManager.TotalCoinsEarned < price)
+		{
+			gameManager.store_popup_insufficient_coins = true;
+			return;
+		}
+		gameManager.updateTotalcoinsEarned(-price);
+		PlayerPrefs.SetInt(Key(item), 1);
+		if (System.Array.IndexOf(battingPowers, item) >= 0 && !StoreBattingUnLockList.Contains(item))
+		{
+			StoreBattingUnLockList.Add(item);
+		}
+		if (System.Array.IndexOf(bowlingPowers, item) >= 0 && !StoreBowlingUnLockList.Contains(item))
+		{
+			StoreBowlingUnLockList.Add(item);
+		}
+		gameManager.store_popup_success = true;
+	}
+
+	// used up: it can be bought again
+	public void Lock(STORE item)
+	{
+		PlayerPrefs.SetInt(Key(item), 0);
+	}
+}

@@ -1,0 +1,8 @@
+namespace UnityEngine
+{
+	public enum EFFECTS
+	{
+		NONE,
+		EFFECT_OUT
+	}
+}
