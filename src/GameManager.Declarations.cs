@@ -276,12 +276,20 @@ public partial class GameManager : MonoBehaviour
 
 	#region Spin to win
 
-	// One of the spin-to-win choices (isSelected: chosen by the player).
-	public class SpinButton
+	// One of the spin-to-win choices, a uGUI button of the menu scene (isSelected: chosen by the player).
+	public class SpinButton : MonoBehaviour
 	{
 		public bool isSelected;
+		public int index;
+
+		public void SelectSpin()
+		{
+			isSelected = true;
+			SharedInstance.currentIndex = index;
+			SharedInstance.resetOtherButtons(index);
+		}
 	}
-	public SpinButton[] buttonList = { new SpinButton(), new SpinButton(), new SpinButton(), new SpinButton(), new SpinButton(), new SpinButton() };
+	public SpinButton[] buttonList = new SpinButton[6];
 	public int currentIndex;
 	public int[] DeductCoins = { 100, 200, 300, 400, 500, 1000 };
 	public bool isAllowContinue;
@@ -524,7 +532,7 @@ public partial class GameManager : MonoBehaviour
 		if (gui.Button(194, 400, 159, 80, IMAGE_TYPE.BTN_AGREE_NORMAL, IMAGE_TYPE.BTN_AGREE_ACTIVE))
 		{
 			PlayerPrefs.SetInt("LegalAgreementAccepted", 1);
-			DailyBonusOrMainMenu();
+			GameStates.SetCurrent_State_TO(GAME_STATE.MAIN_MENU);
 		}
 		if (gui.Button(608, 400, 159, 80, IMAGE_TYPE.BTN_DISAGREE_NORMAL, IMAGE_TYPE.BTN_DISAGREE_ACTIVE) || gui.isBackKeyPressed)
 		{

@@ -493,6 +493,10 @@ public partial class InGamecontroller : MonoBehaviour
 	// after an over (setOverDetails) or a ball: the innings or the match may be over
 	public void CheckGameStatus()
 	{
+		if (currentState == INGAME_STATES.INNING_END || currentState == INGAME_STATES.MATCH_END)
+		{
+			return;
+		}
 		if (BallsTypeList.Count == 0)
 		{
 			// a new over starts

@@ -106,4 +106,4 @@ public class SwipeControl_QM_Player : SwipeControl2 { }
 
 public class SwipeControl_QM_Opponent : SwipeControl2 { }
 
-public class SwipeControl_Tour : SwipeControl2 { }
+public class SwipeControl_Tour : SwipeControl5 { }

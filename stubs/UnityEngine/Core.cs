@@ -11,7 +11,6 @@ namespace UnityEngine
 		internal bool destroyed;
 		string objName;
 		public virtual string name { get { return objName; } set { objName = value; } }
-		public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
 		// A destroyed object compares equal to null, as in Unity.
 		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
@@ -24,12 +23,10 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return !IsNull(o); }
 		public override bool Equals(object o) { return o is Object ? this == (Object)o : (o == null && destroyed); }
-		public override int GetHashCode() { return GetInstanceID(); }
+		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
-		public static void Destroy(Object obj, float t) { if (t <= 0f) Engine.Destroy(obj); else Engine.DestroyLater(obj, t); }
-		public static void DestroyImmediate(Object obj) { Engine.Destroy(obj); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			GameObject go = obj as GameObject;
@@ -49,11 +46,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfFlag = true;
 		internal bool dontDestroyOnLoad;
-		public string tag = "Untagged";
-		public int layer;
 		readonly Transform tr;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -62,16 +56,11 @@ namespace UnityEngine
 			components.Add(tr);
 			Engine.roots.Add(this);
 		}
-		public GameObject(string name, params Type[] types) : this(name)
-		{
-			foreach (Type t in types) AddComponent(t);
-		}
 
 		public Transform transform { get { return tr; } }
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelfFlag; } }
 		public bool activeInHierarchy { get { return !destroyed && activeSelfFlag && (tr.parent == null || tr.parent.gameObject.activeInHierarchy); } }
-		[Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
 		{
@@ -92,31 +81,8 @@ namespace UnityEngine
 			return c;
 		}
 		public T GetComponent<T>() { foreach (Component c in components) if (c is T && !c.destroyed) return (T)(object)c; return default(T); }
-		public Component GetComponent(Type t) { foreach (Component c in components) if (t.IsInstanceOfType(c) && !c.destroyed) return c; return null; }
-		public Component GetComponent(string type) { foreach (Component c in components) if (c.GetType().Name == type && !c.destroyed) return c; return null; }
 		public T[] GetComponents<T>() { List<T> l = new List<T>(); foreach (Component c in components) if (c is T && !c.destroyed) l.Add((T)(object)c); return l.ToArray(); }
-		public T GetComponentInChildren<T>()
-		{
-			if (!activeInHierarchy) return default(T);
-			T c = GetComponent<T>();
-			if (c != null) return c;
-			foreach (Transform child in tr.children) { T r = child.gameObject.GetComponentInChildren<T>(); if (r != null) return r; }
-			return default(T);
-		}
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-		{
-			List<T> l = new List<T>();
-			Collect(this, l, includeInactive);
-			return l.ToArray();
-		}
-		static void Collect<T>(GameObject g, List<T> l, bool inactive)
-		{
-			if (!inactive && !g.activeInHierarchy) return;
-			l.AddRange(g.GetComponents<T>());
-			foreach (Transform c in g.tr.children) Collect(c.gameObject, l, inactive);
-		}
-		public bool CompareTag(string t) { return tag == t; }
-		public void SendMessage(string method) { foreach (Component c in components.ToArray()) if (c is MonoBehaviour) Engine.CallMethod(c, method); }
+		public Component GetComponent(Type t) { foreach (Component c in components) if (t.IsInstanceOfType(c) && !c.destroyed) return c; return null; }
 
 		// By name, or by path ("Parent/Child", "/Root/Child"); active objects only, as in Unity.
 		public static GameObject Find(string name)
@@ -144,8 +110,6 @@ namespace UnityEngine
 				if (go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { foreach (GameObject go in Engine.AllObjects()) if (go.tag == tag && go.activeInHierarchy) return go; return null; }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 	}
 
 	public class Component : Object
@@ -154,15 +118,8 @@ namespace UnityEngine
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go == null ? null : go.transform; } }
 		public override string name { get { return go == null ? null : go.name; } set { if (go != null) go.name = value; } }
-		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return go.GetComponent(t); }
-		public Component GetComponent(string t) { return go.GetComponent(t); }
-		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
-		public bool CompareTag(string t) { return go.tag == t; }
-		public void SendMessage(string method) { go.SendMessage(method); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -188,13 +145,10 @@ namespace UnityEngine
 			bool now = go.activeInHierarchy;
 			if (was != now) Engine.ActiveChanged(go, now);
 		}
-		public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
+		internal Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
-		public void SetAsLastSibling() { if (parentT != null) { parentT.children.Remove(this); parentT.children.Add(this); } }
-		public void SetAsFirstSibling() { if (parentT != null) { parentT.children.Remove(this); parentT.children.Insert(0, this); } }
 
 		// Child by name or relative path, inactive ones too.
 		public Transform Find(string path)
@@ -209,7 +163,6 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild(string path) { return Find(path); }
 
 		public Vector3 position
 		{
@@ -227,17 +180,9 @@ namespace UnityEngine
 			get { return parentT == null ? localRotation : parentT.rotation * localRotation; }
 			set { localRotation = parentT == null ? value : Quaternion_Inverse(parentT.rotation) * value; }
 		}
-		public Vector3 lossyScale { get { return parentT == null ? localScale : Scale(parentT.lossyScale, localScale); } }
+		Vector3 lossyScale { get { return parentT == null ? localScale : Scale(parentT.lossyScale, localScale); } }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public void Translate(Vector3 v) { position = position + rotation * v; }
-		public void Rotate(Vector3 e) { localRotation = localRotation * Quaternion.Euler(e); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-		public void LookAt(Vector3 p) { rotation = Quaternion.LookRotation(p - position); }
-		public void LookAt(Transform t) { LookAt(t.position); }
 
 		static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		static Quaternion Quaternion_Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
@@ -253,15 +198,10 @@ namespace UnityEngine
 			{
 				if (value == enabledFlag) return;
 				enabledFlag = value;
-				if (go != null && go.activeInHierarchy && this is MonoBehaviour)
-				{
-					MonoBehaviour mb = (MonoBehaviour)(object)this;
-					if (!mb.awoken) return;
-					Engine.CallMethod(this, value ? "OnEnable" : "OnDisable");
-				}
+				MonoBehaviour mb = this as MonoBehaviour;
+				if (mb != null && mb.awoken && go.activeInHierarchy) Engine.CallMethod(this, value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledFlag && go != null && go.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -278,23 +218,10 @@ namespace UnityEngine
 			c.Step();	// runs to its first yield at once, as in Unity
 			return c;
 		}
-		public Coroutine StartCoroutine(string methodName)
-		{
-			MethodInfo m = Engine.FindMethod(GetType(), methodName);
-			return StartCoroutine((IEnumerator)m.Invoke(this, null));
-		}
-		public void StopCoroutine(Coroutine c) { if (c != null) { c.done = true; coroutines.Remove(c); } }
-		public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in coroutines.ToArray()) if (c.root == routine) StopCoroutine(c); }
-		public void StopCoroutine(string methodName) { foreach (Coroutine c in coroutines.ToArray()) if (c.methodName == methodName) StopCoroutine(c); }
 		public void StopAllCoroutines() { foreach (Coroutine c in coroutines) c.done = true; coroutines.Clear(); }
 
 		// Invoke(name, delay): the method is found by name (private too) and called when Time.time reaches now + delay.
 		public void Invoke(string methodName, float time) { invokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time)); }
-		public void CancelInvoke() { invokes.Clear(); }
-		public void CancelInvoke(string methodName) { invokes.RemoveAll(p => p.Key == methodName); }
-		public bool IsInvoking(string methodName) { return invokes.Exists(p => p.Key == methodName); }
-		public bool IsInvoking() { return invokes.Count > 0; }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -304,15 +231,11 @@ namespace UnityEngine
 		internal float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public class WaitForEndOfFrame : YieldInstruction { }
-	public class WaitForFixedUpdate : YieldInstruction { }
 
 	// A running coroutine: a stack of IEnumerators (nested ones are pushed); waits on null (next frame), WaitForSeconds, another Coroutine, WWW.
 	public class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour owner;
-		internal readonly IEnumerator root;
-		internal readonly string methodName;
 		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal bool done;
 		float resumeAt = float.NegativeInfinity;
@@ -322,9 +245,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			this.owner = owner;
-			root = routine;
-			string n = routine == null ? "" : routine.GetType().Name;	// compiler names iterators "<Method>d__N"
-			methodName = n.StartsWith("<") && n.IndexOf('>') > 0 ? n.Substring(1, n.IndexOf('>') - 1) : n;
 			if (routine != null) stack.Push(routine); else done = true;
 		}
 
@@ -362,7 +282,6 @@ namespace UnityEngine
 	internal static class Engine
 	{
 		internal static readonly List<GameObject> roots = new List<GameObject>();
-		static readonly List<KeyValuePair<Object, float>> laterDestroys = new List<KeyValuePair<Object, float>>();
 		internal static string pendingLevel;
 		internal static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		internal const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -497,7 +416,6 @@ namespace UnityEngine
 			}
 			c.destroyed = true;
 		}
-		internal static void DestroyLater(Object o, float t) { laterDestroys.Add(new KeyValuePair<Object, float>(o, Time.time + t)); }
 
 		internal static void LoadScene(string name)
 		{
@@ -511,7 +429,6 @@ namespace UnityEngine
 			foreach (GameObject g in roots.ToArray()) if (!g.dontDestroyOnLoad) Destroy(g);
 			Application.loadedLevelNameValue = name;
 			Build(build);
-			foreach (MonoBehaviour b in Behaviours()) if (Live(b)) CallMethod(b, "OnLevelWasLoaded");
 		}
 
 		internal static void Frame()
@@ -540,9 +457,6 @@ namespace UnityEngine
 				foreach (Coroutine c in b.coroutines.ToArray())
 					if (!b.destroyed && b.go.activeInHierarchy && c.Due()) c.Step();
 
-			foreach (MonoBehaviour b in Behaviours())
-				if (Live(b) && b.started) CallMethod(b, "LateUpdate");
-
 			// OnGUI: scripts with a lower GUI.depth (set in their last OnGUI) lie in front, so they are asked first
 			// and take a tap first; the draw list is kept back to front.
 			GUI.BeginFrame();
@@ -559,8 +473,6 @@ namespace UnityEngine
 			}
 			GUI.EndFrame();
 
-			for (int i = laterDestroys.Count - 1; i >= 0; i--)
-				if (Time.time >= laterDestroys[i].Value) { Object o = laterDestroys[i].Key; laterDestroys.RemoveAt(i); Destroy(o); }
 			PlayerPrefs.Flush();
 		}
 
@@ -568,7 +480,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in roots.ToArray()) Destroy(g);
 			roots.Clear();
-			laterDestroys.Clear();
 			pendingLevel = null;
 			deferred = null;
 			Application.loadedLevelNameValue = "";

@@ -6,73 +6,39 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-	public enum TextClipping { Overflow, Clip }
 
 	public class GUIStyleState
 	{
-		public Texture2D background;
-		public Color textColor = Color.black;
-	}
-
-	public class RectOffset
-	{
-		public int left, right, top, bottom;
-		public RectOffset() { }
-		public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
+		public Color textColor = new Color(0, 0, 0, 1);
 	}
 
 	public class GUIStyle
 	{
-		public string name = "";
-		public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState(), focused = new GUIStyleState();
-		public GUIStyleState onNormal = new GUIStyleState(), onHover = new GUIStyleState(), onActive = new GUIStyleState(), onFocused = new GUIStyleState();
-		public RectOffset border = new RectOffset(), margin = new RectOffset(), padding = new RectOffset(), overflow = new RectOffset();
-		public Font font;
+		public GUIStyleState normal = new GUIStyleState();
 		public int fontSize;
-		public FontStyle fontStyle;
 		public TextAnchor alignment;
-		public bool wordWrap, richText = true, stretchWidth, stretchHeight;
-		public TextClipping clipping;
-		public Vector2 contentOffset;
-		public float fixedWidth, fixedHeight;
+		public bool wordWrap;
+		public float fixedWidth;
 		public GUIStyle() { }
 		public GUIStyle(GUIStyle other)
 		{
-			name = other.name; font = other.font; fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment;
-			wordWrap = other.wordWrap; richText = other.richText; clipping = other.clipping; contentOffset = other.contentOffset;
-			fixedWidth = other.fixedWidth; fixedHeight = other.fixedHeight; stretchWidth = other.stretchWidth; stretchHeight = other.stretchHeight;
-			normal = Copy(other.normal); hover = Copy(other.hover); active = Copy(other.active); focused = Copy(other.focused);
-			onNormal = Copy(other.onNormal); onHover = Copy(other.onHover); onActive = Copy(other.onActive); onFocused = Copy(other.onFocused);
-			border = other.border; margin = other.margin; padding = other.padding; overflow = other.overflow;
+			normal = new GUIStyleState { textColor = other.normal.textColor };
+			fontSize = other.fontSize; alignment = other.alignment; wordWrap = other.wordWrap; fixedWidth = other.fixedWidth;
 		}
-		static GUIStyleState Copy(GUIStyleState s) { return new GUIStyleState { background = s.background, textColor = s.textColor }; }
-		public static GUIStyle none { get { return new GUIStyle { name = "none" }; } }
-		public static implicit operator GUIStyle(string name) { return new GUIStyle { name = name }; }
+		public static GUIStyle none { get { return new GUIStyle(); } }
 	}
 
 	public class GUISkin : Object
 	{
-		public Font font;
-		public GUIStyle box = new GUIStyle { name = "box" }, button = new GUIStyle { name = "button" }, label = new GUIStyle { name = "label" };
-		public GUIStyle textField = new GUIStyle { name = "textfield" }, textArea = new GUIStyle { name = "textarea" }, toggle = new GUIStyle { name = "toggle" };
-		public GUIStyle window = new GUIStyle { name = "window" }, scrollView = new GUIStyle { name = "scrollview" };
-		public GUIStyle horizontalScrollbar = new GUIStyle { name = "horizontalscrollbar" }, verticalScrollbar = new GUIStyle { name = "verticalscrollbar" };
-		public GUIStyle horizontalSlider = new GUIStyle { name = "horizontalslider" }, horizontalSliderThumb = new GUIStyle { name = "horizontalsliderthumb" };
-		public GUIStyle verticalSlider = new GUIStyle { name = "verticalslider" }, verticalSliderThumb = new GUIStyle { name = "verticalsliderthumb" };
+		public GUIStyle label = new GUIStyle(), verticalScrollbar = new GUIStyle();
 	}
 
 	public class GUIContent
 	{
 		public string text = "";
 		public Texture image;
-		public string tooltip = "";
-		public GUIContent() { }
-		public GUIContent(string text) { this.text = text; }
-		public GUIContent(Texture image) { this.image = image; }
 		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
-		public static GUIContent none { get { return new GUIContent(); } }
 	}
 
 	public static class GUI
@@ -81,9 +47,7 @@ namespace UnityEngine
 		public static GUISkin skin { get { return defaultSkin; } set { defaultSkin = value ?? new GUISkin(); } }
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static bool enabled = true;
-		public static bool changed;
 		public static int depth;
-		public static Color color = Color.white, backgroundColor = Color.white, contentColor = Color.white;
 
 		// Groups and scroll views: an offset and a clip rect, both in GUI (pre-matrix) coordinates.
 		struct Frame { public Vector2 offset; public Rect clip; }
@@ -99,7 +63,7 @@ namespace UnityEngine
 		internal static void BeginBehaviour(int scriptDepth)
 		{
 			// each script's OnGUI starts clean (identity matrix, enabled, no open groups), with its own depth
-			matrix = Matrix4x4.identity; enabled = true; color = backgroundColor = contentColor = Color.white; depth = scriptDepth;
+			matrix = Matrix4x4.identity; enabled = true; depth = scriptDepth;
 			groups.Clear(); offset = Vector2.zero; clip = new Rect(-1e6f, -1e6f, 2e6f, 2e6f);
 			building = new List<DrawCall>();
 		}
@@ -116,7 +80,7 @@ namespace UnityEngine
 		}
 		internal static void Reset()
 		{
-			BeginBehaviour(0); changed = false; skin = new GUISkin();
+			BeginBehaviour(0); skin = new GUISkin();
 			drawList = new List<DrawCall>(); layers.Clear(); tapUsed = false;
 		}
 
@@ -157,77 +121,44 @@ namespace UnityEngine
 			Vector3 a = matrix.MultiplyPoint3x4(new Vector3(r.x, r.y, 0)), b = matrix.MultiplyPoint3x4(new Vector3(r.xMax, r.yMax, 0));
 			return Rect.MinMaxRect(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Max(a.x, b.x), Math.Max(a.y, b.y));
 		}
-		static string Text(GUIContent c) { return c == null ? null : c.text; }
-		static Texture Image(GUIContent c) { return c == null ? null : c.image; }
 
 		public static void Label(Rect r, string text) { Record("Label", r, text, null); }
 		public static void Label(Rect r, string text, GUIStyle style) { Record("Label", r, text, null); }
-		public static void Label(Rect r, Texture image) { Record("Label", r, null, image); }
-		public static void Label(Rect r, Texture image, GUIStyle style) { Record("Label", r, null, image); }
-		public static void Label(Rect r, GUIContent content) { Record("Label", r, Text(content), Image(content)); }
-		public static void Label(Rect r, GUIContent content, GUIStyle style) { Record("Label", r, Text(content), Image(content)); }
-
-		public static void Box(Rect r, string text) { Record("Box", r, text, null); }
-		public static void Box(Rect r, string text, GUIStyle style) { Record("Box", r, text, null); }
-		public static void Box(Rect r, Texture image) { Record("Box", r, null, image); }
-		public static void Box(Rect r, Texture image, GUIStyle style) { Record("Box", r, null, image); }
-		public static void Box(Rect r, GUIContent content, GUIStyle style) { Record("Box", r, Text(content), Image(content)); }
 
 		public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, null, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { Record("Texture", r, null, image); }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend) { Record("Texture", r, null, image); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float imageAspect) { Record("Texture", r, null, image); }
-		public static void DrawTextureWithTexCoords(Rect r, Texture image, Rect texCoords) { Record("Texture", r, null, image); }
 
 		public static bool Button(Rect r, string text) { Record("Button", r, text, null); return Hit(r); }
 		public static bool Button(Rect r, string text, GUIStyle style) { Record("Button", r, text, null); return Hit(r); }
-		public static bool Button(Rect r, Texture image) { Record("Button", r, null, image); return Hit(r); }
-		public static bool Button(Rect r, Texture image, GUIStyle style) { Record("Button", r, null, image); return Hit(r); }
-		public static bool Button(Rect r, GUIContent content) { Record("Button", r, Text(content), Image(content)); return Hit(r); }
-		public static bool Button(Rect r, GUIContent content, GUIStyle style) { Record("Button", r, Text(content), Image(content)); return Hit(r); }
-		public static bool RepeatButton(Rect r, string text) { Record("Button", r, text, null); return Hit(r); }
-		public static bool RepeatButton(Rect r, Texture image, GUIStyle style) { Record("Button", r, null, image); return Hit(r); }
+		public static bool Button(Rect r, GUIContent content, GUIStyle style) { Record("Button", r, content.text, content.image); return Hit(r); }
 
-		public static bool Toggle(Rect r, bool value, string text) { Record("Toggle", r, text, null); if (Hit(r)) { changed = true; return !value; } return value; }
-		public static bool Toggle(Rect r, bool value, string text, GUIStyle style) { return Toggle(r, value, text); }
-		public static bool Toggle(Rect r, bool value, Texture image, GUIStyle style) { Record("Toggle", r, null, image); if (Hit(r)) { changed = true; return !value; } return value; }
-		public static string TextField(Rect r, string text) { Record("TextField", r, text, null); return text; }
-		public static string TextField(Rect r, string text, GUIStyle style) { Record("TextField", r, text, null); return text; }
-		public static float HorizontalSlider(Rect r, float value, float left, float right) { Record("Slider", r, value.ToString(), null); return value; }
+		public static bool Toggle(Rect r, bool value, Texture image, GUIStyle style) { Record("Toggle", r, null, image); return Hit(r) ? !value : value; }
 
-		public static void BeginGroup(Rect r) { Push(r, Vector2.zero, "Group", null, null); }
-		public static void BeginGroup(Rect r, string text) { Push(r, Vector2.zero, "Group", text, null); }
-		public static void BeginGroup(Rect r, GUIStyle style) { Push(r, Vector2.zero, "Group", null, null); }
-		public static void BeginGroup(Rect r, string text, GUIStyle style) { Push(r, Vector2.zero, "Group", text, null); }
-		public static void BeginGroup(Rect r, Texture image) { Push(r, Vector2.zero, "Group", null, image); }
-		public static void BeginGroup(Rect r, Texture image, GUIStyle style) { Push(r, Vector2.zero, "Group", null, image); }
-		public static void BeginGroup(Rect r, GUIContent content, GUIStyle style) { Push(r, Vector2.zero, "Group", Text(content), Image(content)); }
+		public static void BeginGroup(Rect r) { Push(r, Vector2.zero, "Group", null); }
+		public static void BeginGroup(Rect r, string text) { Push(r, Vector2.zero, "Group", text); }
 		public static void EndGroup() { Pop(); }
 
 		// The scripts scroll their lists themselves (touch deltas), so the scroll position is returned as given.
-		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect) { Push(position, scrollPosition - viewRect.position, null, null, null); return scrollPosition; }
-		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical) { return BeginScrollView(position, scrollPosition, viewRect); }
-		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, GUIStyle horizontalScrollbar, GUIStyle verticalScrollbar) { return BeginScrollView(position, scrollPosition, viewRect); }
-		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical, GUIStyle horizontalScrollbar, GUIStyle verticalScrollbar) { return BeginScrollView(position, scrollPosition, viewRect); }
+		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, bool alwaysShowHorizontal, bool alwaysShowVertical)
+		{
+			Push(position, scrollPosition - viewRect.position, null, null);
+			return scrollPosition;
+		}
 		public static void EndScrollView() { Pop(); }
-		public static void EndScrollView(bool handleScrollWheel) { Pop(); }
 
 		public delegate void WindowFunction(int id);
-		public static Rect Window(int id, Rect r, WindowFunction func, string text) { return Window(id, r, func, text, null); }
 		public static Rect Window(int id, Rect r, WindowFunction func, string text, GUIStyle style)
 		{
-			Push(r, Vector2.zero, "Window", text, null);
+			Push(r, Vector2.zero, "Window", text);
 			try { func(id); }
 			finally { Pop(); }
 			return r;
 		}
-		public static void DragWindow() { }
-		public static void FocusWindow(int id) { }
-		public static void BringWindowToFront(int id) { }
 
-		static void Push(Rect r, Vector2 scroll, string kind, string text, Texture image)
+		// a group or window with a title is recorded too
+		static void Push(Rect r, Vector2 scroll, string kind, string text)
 		{
-			if (kind != null && (!string.IsNullOrEmpty(text) || image != null)) Record(kind, r, text, image);
+			if (kind != null && !string.IsNullOrEmpty(text)) Record(kind, r, text, null);
 			groups.Push(new Frame { offset = offset, clip = clip });
 			Rect abs = new Rect(r.x + offset.x, r.y + offset.y, r.width, r.height);
 			clip = Intersect(clip, abs);

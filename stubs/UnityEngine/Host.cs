@@ -18,8 +18,8 @@ namespace UnityEngine
 
 	public static class Host
 	{
-		// File the PlayerPrefs are kept in: env var PLAYERPREFS_PATH, else playerprefs.txt in the current directory.
-		public static string PlayerPrefsPath = Environment.GetEnvironmentVariable("PLAYERPREFS_PATH") ?? Path.Combine(Directory.GetCurrentDirectory(), "playerprefs.txt");
+		// File the PlayerPrefs are kept in: env var PLAYERPREFS_PATH, else playerprefs.prefs in the current directory.
+		public static string PlayerPrefsPath = Environment.GetEnvironmentVariable("PLAYERPREFS_PATH") ?? Path.Combine(Directory.GetCurrentDirectory(), "playerprefs.prefs");
 
 		// Debug.Log output (the latest lines); also written to standard error while DebugToStderr is set.
 		public static readonly List<string> Log = new List<string>();
@@ -77,6 +77,9 @@ namespace UnityEngine
 
 		// Number of queued input steps not yet played (one is played per frame).
 		public static int PendingInput { get { return Input.Pending; } }
+
+		// Every object of the scene (and those kept across loads), inactive ones too.
+		public static List<GameObject> Objects { get { return Engine.AllObjects(); } }
 
 		// The last frame's GUI calls, in call order.
 		public static List<DrawCall> DrawList { get { return GUI.drawList; } }

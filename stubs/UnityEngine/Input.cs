@@ -15,15 +15,7 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 	}
 
-	public enum KeyCode
-	{
-		None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
-		Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-		A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-		UpArrow = 273, DownArrow, RightArrow, LeftArrow,
-		Menu = 319,
-		Mouse0 = 323, Mouse1, Mouse2
-	}
+	public enum KeyCode { None = 0, Escape = 27 }	// Escape is the phone's back key
 
 	public static class Input
 	{
@@ -83,8 +75,5 @@ namespace UnityEngine
 		public static bool GetMouseButton(int button) { return button == 0 && current != null && current.touch && (current.phase == TouchPhase.Began || current.phase == TouchPhase.Moved || current.phase == TouchPhase.Stationary); }
 
 		public static bool GetKeyDown(KeyCode key) { return current != null && current.key == key && key != KeyCode.None; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetKey(KeyCode key) { return GetKeyDown(key); }
-		public static bool anyKeyDown { get { return current != null && (current.key != KeyCode.None || (current.touch && current.phase == TouchPhase.Began)); } }
 	}
 }

@@ -13,11 +13,7 @@ namespace UnityEngine
 		static float scale = 1f;
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
 		public static float unscaledDeltaTime { get { return Step; } }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
-		public static float timeSinceLevelLoad { get { return time; } }
-		public static float fixedDeltaTime = 0.02f;
 		public static int frameCount { get; private set; }
 		public static float timeScale { get { return scale; } set { scale = value < 0f ? 0f : value; } }
 		internal static void Advance()
@@ -25,13 +21,11 @@ namespace UnityEngine
 			frameCount++;
 			deltaTime = Step * scale;
 			time += deltaTime;
-			unscaledTime += Step;
 		}
-		internal static void Reset() { time = deltaTime = unscaledTime = 0f; frameCount = 0; scale = 1f; }
+		internal static void Reset() { time = deltaTime = 0f; frameCount = 0; scale = 1f; }
 	}
 
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor }
 
 	public static class Application
 	{
@@ -42,22 +36,15 @@ namespace UnityEngine
 		public static bool isLoadingLevel { get { return Engine.pendingLevel != null; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }	// no internet here
 		public static bool isEditor { get { return false; } }	// plays as the phone build
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static bool isPlaying { get { return true; } }
 		public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
 		public static void Quit() { Debug.Log("Application.Quit"); }
-		public static string persistentDataPath { get { return Directory.GetCurrentDirectory(); } }
 	}
 
 	public static class Screen
 	{
 		public static int width = 960;
 		public static int height = 640;
-		public static bool fullScreen = true;
-		public static int sleepTimeout;
 	}
-
-	public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
 	// A real key-value store kept in a file (Host.PlayerPrefsPath). Changes are written at the end of each frame,
 	// on Save/DeleteAll, when the path changes and when the process exits.
@@ -137,7 +124,6 @@ namespace UnityEngine
 		public static Object Load(string path) { return new Texture2D(Texture.PlaceholderSize, Texture.PlaceholderSize) { name = path }; }
 		public static Object Load(string path, Type type) { return type.IsAssignableFrom(typeof(Texture2D)) ? Load(path) : null; }
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-		public static void UnloadUnusedAssets() { }
 	}
 
 	// Debug output goes to standard error (never standard output) and to Host.Log.
@@ -151,10 +137,8 @@ namespace UnityEngine
 			if (Host.DebugToStderr) Console.Error.WriteLine(s);
 		}
 		public static void Log(object message) { Write("", message); }
-		public static void LogWarning(object message) { Write("Warning: ", message); }
 		public static void LogError(object message) { Write("Error: ", message); }
 		public static void LogException(Exception e) { Write("Exception: ", e); }
-		public static bool isDebugBuild { get { return false; } }
 	}
 
 	public class Texture : Object
@@ -162,142 +146,73 @@ namespace UnityEngine
 		internal const int PlaceholderSize = 256;
 		public int width { get; set; }
 		public int height { get; set; }
-		public FilterMode filterMode;
-		public TextureWrapMode wrapMode;
 	}
-	public enum FilterMode { Point, Bilinear, Trilinear }
-	public enum TextureWrapMode { Repeat, Clamp }
 
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height) { this.width = width; this.height = height; name = ""; }
-		public void SetPixel(int x, int y, Color c) { }
-		public void Apply() { }
 	}
 
 	public class Material : Object
 	{
 		public Texture mainTexture;
-		public Color color = Color.white;
-		public Material() { }
-		public Material(Material source) { mainTexture = source.mainTexture; color = source.color; }
 	}
 
-	public class Font : Object { }
-	public class AudioClip : Object { public float length; }
-	public class Mesh : Object { }
+	public class AudioClip : Object { }
 
 	public class WWW : YieldInstruction
 	{
-		public string url;
-		public WWW(string url) { this.url = url; }
+		public WWW(string url) { }
 		public string error { get { return "no internet connection"; } }	// this machine has no internet
-		public string text { get { return ""; } }
-		public bool isDone { get { return true; } }
 	}
 
 	// Plain components holding their values.
-	public class Renderer : Component
-	{
-		public bool enabled = true;
-		public Material material = new Material();
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] materials = new Material[0];
-	}
-	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
-
 	public class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
-		public int fontSize;
-		public float characterSize = 1f;
-		public TextAnchor anchor;
-		public TextAlignment alignment;
 	}
-	public enum TextAlignment { Left, Center, Right }
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
 		public bool loop, mute, playOnAwake;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = clip != null; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public void PlayOneShot(AudioClip c) { }
-		public void PlayOneShot(AudioClip c, float volumeScale) { }
 	}
 
 	// No animation clips here: Play starts nothing, so isPlaying stays false.
 	public class Animation : Behaviour
 	{
 		public bool isPlaying { get { return false; } }
-		public bool playAutomatically = true;
 		public bool Play() { return false; }
-		public bool Play(string clip) { return false; }
-		public void CrossFade(string clip) { }
 		public void Stop() { }
-		public void Stop(string clip) { }
-		public bool IsPlaying(string clip) { return false; }
 	}
 
-	public class Collider : Component { public bool enabled = true; public bool isTrigger; }
-	public class BoxCollider : Collider { }
-	public class SphereCollider : Collider { }
-	public class CharacterController : Collider
-	{
-		public bool isGrounded;
-		public float height = 2f, radius = 0.5f;
-		public Vector3 center;
-		public void Move(Vector3 motion) { transform.position = transform.position + motion; }
-	}
-	public class Rigidbody : Component { public Vector3 velocity; public bool isKinematic, useGravity = true; }
+	public class Collider : Component { public bool enabled = true; }
+	public class CharacterController : Collider { }
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f;
-		public float depth;
-		// The scene's camera named "Main Camera" (or tagged MainCamera); one is created if the scene has none.
+		// The scene's camera named "Main Camera"; one is created if the scene has none.
 		public static Camera main
 		{
 			get
 			{
 				foreach (GameObject g in Engine.AllObjects())
-					if (g.activeInHierarchy && (g.tag == "MainCamera" || g.name == "Main Camera"))
+					if (g.activeInHierarchy && g.name == "Main Camera")
 					{
 						Camera c = g.GetComponent<Camera>();
 						if (c != null && c.enabled) return c;
 					}
 				GameObject go = new GameObject("Main Camera");
-				go.tag = "MainCamera";
 				return go.AddComponent<Camera>();
 			}
 		}
 	}
 
-	public class Light : Behaviour { public float intensity = 1f; public Color color = Color.white; }
-
-	// Attributes the scripts carry for the editor.
+	// The attribute the scripts carry for the editor.
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
 	public class HeaderAttribute : Attribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class TooltipAttribute : Attribute { public TooltipAttribute(string t) { } }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float h) { } }
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-	[AttributeUsage(AttributeTargets.Class)]
-	public class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)]
-	public class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } }
 }
