@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Test helper: the game as the example host starts it (its scenes, on the engine stand-in), driven as a player would.
+public static class Game
+{
+	static Game()
+	{
+		Host.PlayerPrefsPath = Path.Combine(Path.GetTempPath(), "cricket-tests-" + Environment.ProcessId + ".prefs");
+		Host.DebugToStderr = false;
+		Scenes.Register();
+	}
+
+	// A first run: no saved progress, MainMenu loaded, frames run until the loading screen is drawn.
+	public static void NewRun()
+	{
+		Host.Reset();
+		PlayerPrefs.DeleteAll();
+		Restart();
+	}
+
+	// The game started again, its saved progress kept.
+	public static void Restart()
+	{
+		Host.Reset();
+		Host.LoadScene("MainMenu");
+		Host.RunFrames(2);
+	}
+
+	// From a first run's loading screen to the main menu: sound prompt, legal agreement.
+	public static void ToMainMenu()
+	{
+		NewRun();
+		Host.Wait(5.5f);
+		Tap(595, 85);
+		Tap(273, 440);
+		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
+	}
+
+	public static void Tap(float x, float y)
+	{
+		Host.Tap(x, y);
+		Settle();
+	}
+
+	public static void Back()
+	{
+		Host.Key(KeyCode.Escape);
+		Settle();
+	}
+
+	// A uGUI button of the scene, as the example's `press NAME [OBJECT]`.
+	public static void Press(string name, string objectName = null)
+	{
+		Assert.True(Program.Press(name, objectName), "no button " + name);
+		Settle();
+	}
+
+	static void Settle()
+	{
+		while (Host.PendingInput > 0)
+			Host.Frame();
+		Host.RunFrames(2);
+	}
+
+	// Taps the centre of the button drawn with that texture (or text) in the last frame.
+	public static void TapButton(string textureOrText)
+	{
+		DrawCall b = Host.DrawList.First(d => d.Kind == "Button" && (d.Texture == textureOrText || d.Text == textureOrText));
+		Tap(b.Rect.center.x, b.Rect.center.y);
+	}
+
+	public static bool Shows(string textOrTexture)
+	{
+		return Host.DrawList.Any(d => d.Text == textOrTexture || d.Texture == textOrTexture);
+	}
+
+	public static bool ShowsText(string part)
+	{
+		return Host.DrawList.Any(d => d.Text != null && d.Text.Contains(part));
+	}
+
+	public static void NoErrors()
+	{
+		Assert.Empty(Host.Exceptions);
+	}
+}
