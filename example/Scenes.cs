@@ -71,8 +71,9 @@ public static class Scenes
 		root.AddComponent<ChallengesEffects>();
 
 		// uGUI: quick match team and ground selection, tournament team selection
-		gm.CanvasTeam = Child(root, "CanvasTeam", false);
-		gm.QM_TeamSelectPanel = Child(gm.CanvasTeam, "QM_TeamSelectPanel", false);
+		// active in the scene, so the team lists start at once (QuickMatchButton's QM_SetDifferentTeam needs them); MainMenu hides the canvas
+		gm.CanvasTeam = Child(root, "CanvasTeam");
+		gm.QM_TeamSelectPanel = Child(gm.CanvasTeam, "QM_TeamSelectPanel");
 		gm.QM_CoinsText = Add<Text>(gm.QM_TeamSelectPanel, "QM_CoinsText");
 		gm.PlayerTeamName = Add<Text>(gm.QM_TeamSelectPanel, "PlayerTeamName");
 		gm.OpponentTeamName = Add<Text>(gm.QM_TeamSelectPanel, "OpponentTeamName");
@@ -104,14 +105,16 @@ public static class Scenes
 			gm.buttonList[i].index = i;
 		}
 
-		// the quick challenge list and the four sub-challenge lists (3D objects with TextMesh labels)
-		GameObject qc = Child(null, "QuickChallenges");
+		// the quick challenge list and the four sub-challenge lists (3D objects with TextMesh labels); under the kept
+		// GameManager object, as a challenge result's next match shows the sub-challenges from the ground
+		GameObject qc = Child(root, "QuickChallenges");
 		GameObject qcBack = Child(qc, "BackGround", false);
 		SwipeScrollableObjects1 qcList = qcBack.AddComponent<SwipeScrollableObjects1>();
+		qcList.swipeCtrl = qcBack.AddComponent<SwipeControl2>();	// in the scene: QuickChallenges resets it when it shows the list
 		qcList.obj = Items(Child(qcBack, "Objects"), 4, "title");
 		for (int n = 1; n <= 4; n++)
 		{
-			GameObject sc = Child(null, "SubChallanges" + n);
+			GameObject sc = Child(root, "SubChallanges" + n);
 			GameObject scBack = Child(sc, "BackGround", false);
 			Transform[] items = Items(Child(scBack, "Objects"), 5, "ChallengeNo", "Obj1", "Obj2", "Obj3");
 			switch (n)
@@ -136,10 +139,13 @@ public static class Scenes
 		Add<BallScript>(root, "Ball");
 		Add<BallIndicatorScript>(root, "BallIndicator");
 		Add<TossManagerForNewUI>(root, "TossManager");
-		Add<Runner>(root, "Runner");
+		Runner runner = Add<Runner>(root, "Runner");
+		runner.gameObject.AddComponent<Collider>();
+		runner.gameObject.AddComponent<CharacterController>();
 		Add<Umpire>(root, "Umpire");
 		Add<BatsManHandTutorial>(root, "BatsManHandTutorial");
 		Add<IGameLoading>(root, "Loading");
+		Child(null, "Swipe_Direction_Indicator");
 		Child(Child(null, "DuckObject"), "Duck", false);
 		Child(null, "TieTexture_Camera", false);
 	}

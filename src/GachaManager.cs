@@ -17,4 +17,16 @@ public class GachaManager : MonoBehaviour
 		SharedInstance = this;
 		totalBalls = PlayerPrefs.GetInt("totalBalls");
 	}
+
+	// the back key leaves the mini game for the mini games menu (GAME_STATE.MINIGAMES: spin to win, hit and score),
+	// which nothing in the menus leads to
+	void Update()
+	{
+		if (Input.GetKeyDown(KeyCode.Escape))
+		{
+			GUIManager.SharedInstance.isBackKeyPressed = false;
+			GameStates.SetCurrent_State_TO(GAME_STATE.MINIGAMES);
+			Application.LoadLevel("MainMenu");
+		}
+	}
 }

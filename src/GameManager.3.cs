@@ -306,6 +306,7 @@ public partial class GameManager : MonoBehaviour {
     private void SelectTeamTour() {
         TournamentSelection.SetActive(true);
         CanvasHolder.SetActive(true);
+        TournamentplayerTeamIndex = SwipeScrollableObjects_Tour.currentSelectedOption;
         TounamentTeamName.text = TEAMS[TournamentplayerTeamIndex] + "";
 
         if (gui.Button(19f, 572f, 96f, 68f, IMAGE_TYPE.BTN_BACK_ARROW_NORMAL, IMAGE_TYPE.BTN_BACK_ARROW_ACTIVE) || gui.isBackKeyPressed) {

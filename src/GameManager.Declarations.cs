@@ -31,6 +31,10 @@ public partial class GameManager : MonoBehaviour
 			return;
 		RegisterGameStates();
 		GameStates.RegisterStates(GAME_STATE.SPLASH_SCREEN, SplashScreen);
+		GameStates.RegisterStates(GAME_STATE.WEEKLY_SURE_QUIT_POPUP, Weekly_Sure_Quit_Popup);	// set by W_GameDataSave_Popup's No
+		// the batsman select screen's continue goes back to the match on these
+		GameStates.RegisterStates(GAME_STATE.PLAY_MATCH, InGame);
+		GameStates.RegisterStates(GAME_STATE.RESUME_MATCH, InGame);
 		setGameData();
 		StartTime = Time.time;
 		GameStates.SetCurrent_State_TO(GAME_STATE.LOADING);
@@ -449,18 +453,24 @@ public partial class GameManager : MonoBehaviour
 		PlayerPrefs.SetInt(DataPrefix + "GroundIndex", GroundIndex);
 		PlayerPrefs.SetInt(DataPrefix + "TotalOversToPlay", overs[OverIndex]);
 		OverLimit = OversLimit[OverIndex];
-		PlayerPrefs.SetInt("WisPlayingWeekly_TournamentSET", 1);
 		GameStates.SetCurrent_State_TO(GAME_STATE.INGAME);
 		LoadLevel("InGame");
+		PlayerPrefs.SetInt("WisPlayingWeekly_TournamentSET", 1);	// after LoadLevel, whose save (SaveData) clears it
 	}
 
 	// The opponent list starts on another team than the player's.
 	public void QM_SetDifferentTeam()
 	{
+		// FindObjectOfType skips hidden objects: the team panel shown while its list is found
+		bool canvasShown = CanvasTeam.activeSelf, panelShown = QM_TeamSelectPanel.activeSelf;
+		CanvasTeam.SetActive(true);
+		QM_TeamSelectPanel.SetActive(true);
 		SwipeScrollableObjects_QM_Opponent opponentList = FindObjectOfType<SwipeScrollableObjects_QM_Opponent>();
+		CanvasTeam.SetActive(canvasShown);
+		QM_TeamSelectPanel.SetActive(panelShown);
 		if (opponentList != null && opponentList.swipeCtrl != null && QM_OpponentTeamIndex == QM_PlayerTeamIndex)
 		{
-			opponentList.swipeCtrl.currentValue = (QM_PlayerTeamIndex == 0) ? 1 : 0;
+			opponentList.swipeCtrl.currentValue = SwipeScrollableObjects_QM_Opponent.currentSelectedOption = (QM_PlayerTeamIndex == 0) ? 1 : 0;
 		}
 	}
 

@@ -214,6 +214,8 @@ public partial class InGamecontroller : MonoBehaviour
 	// the ground scene is loaded: set the match up and show its first screen
 	void Start()
 	{
+		// the menu's loading objects go with the menu scene
+		GUIManager.SharedInstance.ActiveLoadingObjects(false);
 		if (GameManager.SharedInstance.isFunMode)
 		{
 			setFunTeamTextures();

@@ -59,7 +59,10 @@ public class Store : MonoBehaviour
 			gameManager.store_popup_insufficient_coins = true;
 			return;
 		}
-		gameManager.updateTotalcoinsEarned(-price);
+		// as spin to win spends: the coins only (updateTotalcoinsEarned would also take it from Total_Coins, the
+		// synced tally QuickMatchButton needs at 0 or more)
+		gameManager.TotalCoinsEarned -= price;
+		PlayerPrefs.SetInt("TotalCoinsEarned", gameManager.TotalCoinsEarned);
 		PlayerPrefs.SetInt(Key(item), 1);
 		if (System.Array.IndexOf(battingPowers, item) >= 0 && !StoreBattingUnLockList.Contains(item))
 		{

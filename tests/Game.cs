@@ -87,4 +87,11 @@ public static class Game
 	{
 		Assert.Empty(Host.Exceptions);
 	}
+
+	// A swipe, as the example's `swipe X1 Y1 X2 Y2`.
+	public static void Swipe(float x1, float y1, float x2, float y2)
+	{
+		Host.Swipe(x1, y1, x2, y2);
+		Settle();
+	}
 }
