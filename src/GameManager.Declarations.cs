@@ -207,7 +207,12 @@ public partial class GameManager : MonoBehaviour
 	public int controlCount;	// 0 swipe, 1 tap
 	public int cameraCount;
 	public int tempCameraCount;
-	public int tempDifficultyCount;
+	// The settings' easy (0) or hard (1): the difficulty the matches read (PlayerPrefs "DifficultyIndex": 0 easy, 2 hard).
+	public int tempDifficultyCount
+	{
+		get { return PlayerPrefs.GetInt("DifficultyIndex") == 2 ? 1 : 0; }
+		set { PlayerPrefs.SetInt("DifficultyIndex", value == 1 ? 2 : 0); }
+	}
 	// Tap control plays shots and runs with buttons.
 	public bool isButtonMode { get { return controlCount == 1; } }
 	public float TimeScale = 1f;

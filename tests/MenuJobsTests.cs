@@ -98,7 +98,7 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Back saves the control choice; it and the sound choice survive a restart.
+	// Back saves the control choice; it, the sound and the difficulty (the one the matches read) survive a restart.
 	[Fact]
 	public void SettingsAreSavedOnBackAndKeptAcrossARestart()
 	{
@@ -107,16 +107,18 @@ public class MenuJobsTests
 		Game.TapButton("BTN_MENU_SETTINGS_NORMAL");
 		Game.TapButton("BTN_SETTING_OFF_NORMAL");
 		Game.TapButton("BTN_SETTING_TAP_NORMAL");
+		Game.TapButton("BTN_HARD_NORMAL");
 		Assert.Equal(0, PlayerPrefs.GetInt("controlCount"));
 		Game.TapButton("BTN_BACK_ARROW_NORMAL");
 		Assert.Equal(1, PlayerPrefs.GetInt("controlCount"));
+		Assert.Equal(2, PlayerPrefs.GetInt("DifficultyIndex"));
 
 		StartAgain();
 		Game.TapButton("BTN_CLAIM_NORMAL");
 		Assert.True(GameManager.SharedInstance.isButtonMode);
 		OpenOptionPlate();
 		Game.TapButton("BTN_MENU_SETTINGS_NORMAL");
-		Assert.True(Game.Shows("BTN_SETTING_OFF_ACTIVE") && Game.Shows("BTN_SETTING_TAP_ACTIVE"));
+		Assert.True(Game.Shows("BTN_SETTING_OFF_ACTIVE") && Game.Shows("BTN_SETTING_TAP_ACTIVE") && Game.Shows("BTN_HARD_ACTIVE"));
 		Game.NoErrors();
 	}
 
