@@ -557,6 +557,12 @@ public partial class GameManager : MonoBehaviour
 		}
 	}
 
+	// The menu scene's achievements button (uGUI): nothing else opens the registered achievements screen.
+	public void AchievementsButton()
+	{
+		GameStates.SetCurrent_State_TO(GAME_STATE.ACHIEVEMENTS);
+	}
+
 	void GPGSScreen()
 	{
 		gui.DrawTexture(0, 0, 960, 640, IMAGE_TYPE.TEX_COMMON_BG);

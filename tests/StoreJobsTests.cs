@@ -80,14 +80,13 @@ public class StoreJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 12: the achievements screen (no menu button leads to it in these scripts): each row locked or unlocked.
+	// Job 12: the achievements screen, from the menu's achievements button: each row locked or unlocked.
 	[Fact]
 	public void AchievementsScreenShowsEachAchievementLockedOrUnlocked()
 	{
 		Game.ToMainMenu();
 		Achievement.SharedInstance.UnLock(ACHIEVEMENTS.BOUNDARY_BLASTER);
-		GameStates.SetCurrent_State_TO(GAME_STATE.ACHIEVEMENTS);
-		Host.RunFrames(2);
+		Game.Press("AchievementsButton");
 
 		Assert.True(Game.ShowsText("BOUNDARY BLASTER"));
 		Assert.Equal(1, Host.DrawList.Count(d => d.Texture == "NEW_TEX_UNLOCK"));
