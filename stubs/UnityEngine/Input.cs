@@ -11,7 +11,6 @@ namespace UnityEngine
 		public Vector2 position { get; set; }	// screen coordinates, bottom-left origin
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
@@ -58,7 +57,6 @@ namespace UnityEngine
 			t.position = p;
 			t.deltaPosition = current.phase == TouchPhase.Began ? Vector2.zero : p - lastTouchScreen;
 			t.deltaTime = Time.unscaledDeltaTime;
-			t.tapCount = 1;
 			t.phase = current.phase;
 			lastTouchScreen = p;
 			mouse = new Vector3(p.x, p.y, 0f);
@@ -67,7 +65,6 @@ namespace UnityEngine
 
 		public static Touch[] touches { get { return (Touch[])touchesNow.Clone(); } }
 		public static int touchCount { get { return touchesNow.Length; } }
-		public static Touch GetTouch(int index) { return touchesNow[index]; }
 		public static Vector3 mousePosition { get { return mouse; } }	// screen coordinates, bottom-left origin
 
 		public static bool GetMouseButtonDown(int button) { return button == 0 && current != null && current.touch && current.phase == TouchPhase.Began; }
