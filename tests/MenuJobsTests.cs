@@ -45,20 +45,8 @@ public class MenuJobsTests
 		Host.Wait(2f);
 	}
 
-	// Job 2: at a later start the daily bonus shows; claiming adds the day's coins and leads to the menu.
-	[Fact]
-	public void DailyBonusAddsTheDaysCoins()
-	{
-		Game.ToMainMenu();
-		StartAgain();
-		Assert.Equal(GAME_STATE.DAILY_BONUS, GameStates.currentState);
-		Game.TapButton("BTN_CLAIM_NORMAL");
-		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
-		Assert.True(Game.Shows("1600"));
-		Game.NoErrors();
-	}
-
-	// The bonus comes once a day; each day takes the next of the week's seven, and after the seventh the week starts again.
+	// Job 2: at a later start the daily bonus shows; claiming adds the day's coins and leads to the menu. It comes once a day;
+	// each day takes the next of the week's seven, and after the seventh the week starts again.
 	[Fact]
 	public void DailyBonusOncePerDayThroughTheWeekThenAgain()
 	{
@@ -73,7 +61,8 @@ public class MenuJobsTests
 			Assert.Equal(day % 7, PlayerPrefs.GetInt("TempCurrentDate"));
 			Game.TapButton("BTN_CLAIM_NORMAL");
 			coins += GameManager.SharedInstance.DailyCoins[day % 7];
-			Assert.Equal(coins, PlayerPrefs.GetInt("TotalCoinsEarned"));
+			Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
+			Assert.True(Game.Shows(coins.ToString()));
 		}
 		StartAgain();
 		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
@@ -81,24 +70,8 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 3: settings from the option plate: sound off, tap control, hard; back returns to the menu.
-	[Fact]
-	public void SettingsScreenChangesAndReturns()
-	{
-		Game.ToMainMenu();
-		OpenOptionPlate();
-		Game.TapButton("BTN_MENU_SETTINGS_NORMAL");
-		Assert.Equal(GAME_STATE.SETTINGS, GameStates.currentState);
-		Game.TapButton("BTN_SETTING_OFF_NORMAL");
-		Game.TapButton("BTN_SETTING_TAP_NORMAL");
-		Game.TapButton("BTN_HARD_NORMAL");
-		Assert.True(Game.Shows("BTN_SETTING_OFF_ACTIVE") && Game.Shows("BTN_SETTING_TAP_ACTIVE") && Game.Shows("BTN_HARD_ACTIVE"));
-		Game.TapButton("BTN_BACK_ARROW_NORMAL");
-		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
-		Game.NoErrors();
-	}
-
-	// Back saves the control choice; it, the sound and the difficulty (the one the matches read) survive a restart.
+	// Job 3: settings from the option plate; back saves the control choice and returns to the menu; it, the sound and the
+	// difficulty (the one the matches read) survive a restart.
 	[Fact]
 	public void SettingsAreSavedOnBackAndKeptAcrossARestart()
 	{
@@ -110,6 +83,7 @@ public class MenuJobsTests
 		Game.TapButton("BTN_HARD_NORMAL");
 		Assert.Equal(0, PlayerPrefs.GetInt("controlCount"));
 		Game.TapButton("BTN_BACK_ARROW_NORMAL");
+		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
 		Assert.Equal(1, PlayerPrefs.GetInt("controlCount"));
 		Assert.Equal(2, PlayerPrefs.GetInt("DifficultyIndex"));
 
