@@ -466,13 +466,8 @@ public partial class GameManager : MonoBehaviour
 	// The opponent list starts on another team than the player's.
 	public void QM_SetDifferentTeam()
 	{
-		// FindObjectOfType skips hidden objects: the team panel shown while its list is found
-		bool canvasShown = CanvasTeam.activeSelf, panelShown = QM_TeamSelectPanel.activeSelf;
-		CanvasTeam.SetActive(true);
-		QM_TeamSelectPanel.SetActive(true);
-		SwipeScrollableObjects_QM_Opponent opponentList = FindObjectOfType<SwipeScrollableObjects_QM_Opponent>();
-		CanvasTeam.SetActive(canvasShown);
-		QM_TeamSelectPanel.SetActive(panelShown);
+		// the team panel is hidden outside the team select
+		SwipeScrollableObjects_QM_Opponent opponentList = QM_TeamSelectPanel.GetComponentInChildren<SwipeScrollableObjects_QM_Opponent>(true);
 		if (opponentList != null && opponentList.swipeCtrl != null && QM_OpponentTeamIndex == QM_PlayerTeamIndex)
 		{
 			opponentList.swipeCtrl.currentValue = SwipeScrollableObjects_QM_Opponent.currentSelectedOption = (QM_PlayerTeamIndex == 0) ? 1 : 0;

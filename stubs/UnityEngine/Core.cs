@@ -83,6 +83,13 @@ namespace UnityEngine
 		public T GetComponent<T>() { foreach (Component c in components) if (c is T && !c.destroyed) return (T)(object)c; return default(T); }
 		public T[] GetComponents<T>() { List<T> l = new List<T>(); foreach (Component c in components) if (c is T && !c.destroyed) l.Add((T)(object)c); return l.ToArray(); }
 		public Component GetComponent(Type t) { foreach (Component c in components) if (t.IsInstanceOfType(c) && !c.destroyed) return c; return null; }
+		public T GetComponentInChildren<T>(bool includeInactive)
+		{
+			List<GameObject> tree = new List<GameObject>();
+			Engine.AddTree(this, tree);
+			foreach (GameObject g in tree) if (includeInactive || g.activeInHierarchy) { T c = g.GetComponent<T>(); if (c != null) return c; }
+			return default(T);
+		}
 
 		// By name, or by path ("Parent/Child", "/Root/Child"); active objects only, as in Unity.
 		public static GameObject Find(string name)
@@ -292,7 +299,7 @@ namespace UnityEngine
 			foreach (GameObject r in roots.ToArray()) AddTree(r, l);
 			return l;
 		}
-		static void AddTree(GameObject g, List<GameObject> l)
+		internal static void AddTree(GameObject g, List<GameObject> l)
 		{
 			if (g.destroyed) return;
 			l.Add(g);
