@@ -33,12 +33,6 @@ namespace UnityEngine
 			if (go == null && obj is Component) go = ((Component)obj).gameObject;
 			if (go != null) go.transform.root.gameObject.dontDestroyOnLoad = true;
 		}
-		public static T FindObjectOfType<T>() where T : Object
-		{
-			foreach (GameObject go in Engine.AllObjects())
-				if (go.activeInHierarchy) { T c = go.GetComponent<T>(); if (c != null) return c; }
-			return null;
-		}
 	}
 
 	public class GameObject : Object
