@@ -1,5 +1,6 @@
-// The example host: plays Unity's part for the game. It starts the MainMenu scene, reads typed commands, one a line,
-// from standard input, runs frames and prints what the screen shows.
+// The example host: plays Unity's part for the game. It starts the MainMenu scene (or the scene named as its argument,
+// such as IPAVerificationDemo), reads typed commands, one a line, from standard input, runs frames and prints what the
+// screen shows.
 //   tap X Y | swipe X1 Y1 X2 Y2 | back | press NAME [OBJECT] | wait SECONDS | show | quit
 using System;
 using System.Globalization;
@@ -13,7 +14,8 @@ public static class Program
 	{
 		Host.DebugToStderr = Array.IndexOf(args, "-v") >= 0;
 		Scenes.Register();
-		Host.LoadScene("MainMenu");
+		string scene = Array.Find(args, a => !a.StartsWith("-"));
+		Host.LoadScene(scene ?? "MainMenu");
 		Host.RunFrames(2);
 		Print();
 		string line;

@@ -16,6 +16,7 @@ public static class Scenes
 		Host.RegisterScene("EdgBaston", Ground);
 		Host.RegisterScene("FunGame", Ground);
 		Host.RegisterScene("MINI_GAME_GECHA", MiniGameGecha);
+		Host.RegisterScene("IPAVerificationDemo", () => Child(null, "IPAVerificationDemo").AddComponent<IPAVerificationDemo>());
 	}
 
 	static GameObject Child(GameObject parent, string name, bool active = true)
@@ -61,7 +62,7 @@ public static class Scenes
 		// GameManager first: a second one (MainMenu loaded again) destroys its object before the others wake.
 		GameObject root = Child(null, "GameManager");
 		GameManager gm = root.AddComponent<GameManager>();
-		root.AddComponent<GUIManager>();
+		GUIManager gui = root.AddComponent<GUIManager>();
 		root.AddComponent<MySound>();
 		root.AddComponent<Store>();
 		root.AddComponent<Achievement>();
@@ -69,6 +70,9 @@ public static class Scenes
 		root.AddComponent<Banners>();
 		root.AddComponent<GachaPowerUps>();
 		root.AddComponent<ChallengesEffects>();
+
+		gui.loadingObjects = Child(root, "LoadingObjects", false);
+		gui.loadingObjects.AddComponent<SpriteGUILoading>().spriteTexture = Resources.Load("TEXTURES/LOADING_SPRITE") as Texture2D;
 
 		// uGUI: quick match team and ground selection, tournament team selection
 		// active in the scene, so the team lists start at once (QuickMatchButton's QM_SetDifferentTeam needs them); MainMenu hides the canvas

@@ -13,7 +13,7 @@ public class GUIManager : MonoBehaviour
 	public bool isBackKeyPressed;
 	public int backKeycount;
 
-	bool isLoadingObjectsActive;
+	public GameObject loadingObjects;
 	Dictionary<IMAGE_TYPE, Texture> textures = new Dictionary<IMAGE_TYPE, Texture>();
 	static Dictionary<IMAGE_TYPE, string> imageNames;
 
@@ -40,18 +40,15 @@ public class GUIManager : MonoBehaviour
 			OnWelcome();
 		}
 		GameStates.Draw();
-
-		if (isLoadingObjectsActive)
-		{
-			GUI.enabled = true;
-			setGUIScale();
-			Label(0, 560, 960, 60, "Loading...", 30, Color.white, TextAnchor.MiddleCenter);
-		}
 	}
 
+	// the scene's loading objects (the loading sprite, SpriteGUILoading) while a level loads
 	public void ActiveLoadingObjects(bool active)
 	{
-		isLoadingObjectsActive = active;
+		if (loadingObjects != null)
+		{
+			loadingObjects.SetActive(active);
+		}
 	}
 
 	public void setGUIScale()

@@ -101,24 +101,29 @@ public class StoreJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 17: the loading sprite (no scene of the game holds it) steps through its 3 x 3 cells.
+	// Job 17: while a match loads, the menu's loading sprite steps through its 3 x 3 cells; the ground hides it.
 	[Fact]
-	public void LoadingSpriteAnimatesThroughItsCells()
+	public void LoadingSpriteAnimatesWhileAMatchLoads()
 	{
-		Host.Reset();
-		SpriteGUILoading sprite = new GameObject("LoadingSprite").AddComponent<SpriteGUILoading>();
-		sprite.spriteTexture = new Texture2D(300, 300);
-		SpriteGUILoading.PlayAnimation = true;
+		Game.ToMainMenu();
+		Game.Press("QuickMatchButton");
+		Game.Press("QM_NextButtonClick");
+		Game.Press("QM_StadiumSelection_Next_Button");
+		Game.Press("BattingOnly");
 		var cells = new System.Collections.Generic.HashSet<Vector2>();
-		for (int i = 0; i < 30; i++)
+		for (int i = 0; i < 18; i++)
 		{
 			Host.Frame();
-			Rect r = Host.DrawList.Single(d => d.Kind == "Texture").Rect;
+			Rect r = Host.DrawList.Single(d => d.Texture == "TEXTURES/LOADING_SPRITE").Rect;
 			cells.Add(new Vector2(r.x, r.y));
 			Assert.Equal(255 * 3, r.width, 1);
 		}
 		Assert.Equal(9, cells.Count);
 		Assert.Contains(new Vector2(360 - 255 * 2, 350 - 189 * 2), cells);
+
+		Host.Wait(2f);
+		Assert.Equal("BritOval", Application.loadedLevelName);
+		Assert.False(Game.Shows("TEXTURES/LOADING_SPRITE"));
 		Game.NoErrors();
 	}
 
