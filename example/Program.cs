@@ -59,10 +59,16 @@ public static class Program
 		{
 			return false;
 		}
+		Settle();
+		return true;
+	}
+
+	// Frames until the queued input is played, then two more for the screens to answer it.
+	public static void Settle()
+	{
 		while (Host.PendingInput > 0)
 			Host.Frame();
 		Host.RunFrames(2);
-		return true;
 	}
 
 	// A uGUI button: the public method NAME of the scene's component that holds it (on the object named OBJECT, if given),

@@ -70,6 +70,7 @@ public static class Scenes
 		root.AddComponent<Banners>();
 		root.AddComponent<GachaPowerUps>();
 		root.AddComponent<ChallengesEffects>();
+		root.AddComponent<IGameLoading>();
 
 		gui.loadingObjects = Child(root, "LoadingObjects", false);
 		gui.loadingObjects.AddComponent<SpriteGUILoading>().spriteTexture = Resources.Load("TEXTURES/LOADING_SPRITE") as Texture2D;
@@ -148,10 +149,8 @@ public static class Scenes
 		runner.gameObject.AddComponent<CharacterController>();
 		Add<Umpire>(root, "Umpire");
 		Add<BatsManHandTutorial>(root, "BatsManHandTutorial");
-		Add<IGameLoading>(root, "Loading");
 		Child(null, "Swipe_Direction_Indicator");
 		Child(Child(null, "DuckObject"), "Duck", false);
-		Child(null, "TieTexture_Camera", false);
 	}
 
 	static void MiniGameGecha()

@@ -27,8 +27,6 @@ public partial class GameManager : MonoBehaviour
 
 	void Start()
 	{
-		if (SharedInstance != this)
-			return;
 		RegisterGameStates();
 		GameStates.RegisterStates(GAME_STATE.SPLASH_SCREEN, SplashScreen);
 		GameStates.RegisterStates(GAME_STATE.WEEKLY_SURE_QUIT_POPUP, Weekly_Sure_Quit_Popup);	// set by W_GameDataSave_Popup's No

@@ -1,11 +1,9 @@
 using UnityEngine;
 
-// The loading indicator: SetLoader(true) shows it over the screens, SetLoader(false) hides it.
+// The loading manager: its loader is the menu scene's loading objects (GUIManager.ActiveLoadingObjects).
 public class IGameLoading : MonoBehaviour
 {
 	public static IGameLoading _loadingmanager;
-
-	bool isLoaderOn;
 
 	void Awake()
 	{
@@ -14,16 +12,6 @@ public class IGameLoading : MonoBehaviour
 
 	public void SetLoader(bool on)
 	{
-		isLoaderOn = on;
-	}
-
-	void OnGUI()
-	{
-		if (isLoaderOn)
-		{
-			GUI.depth = -100;
-			GUIManager.SharedInstance.setGUIScale();
-			GUIManager.SharedInstance.Label(0, 560, 960, 60, "Loading...", 30, Color.white, TextAnchor.MiddleCenter);
-		}
+		GUIManager.SharedInstance.ActiveLoadingObjects(on);
 	}
 }

@@ -740,7 +740,7 @@ public partial class InGamecontroller : MonoBehaviour
 		PlayerPrefs.SetString("secondaryObj1", secondaryObj1 ? "true" : "false");
 		PlayerPrefs.SetString("secondaryObj2", secondaryObj2 ? "true" : "false");
 
-		setStarCounter(index, (primaryObj ? 1 : 0) + (secondaryObj1 ? 1 : 0) + (secondaryObj2 ? 1 : 0));
+		setStarCounter(SwipeScrollableObjects2.currentSelectedOption, (primaryObj ? 1 : 0) + (secondaryObj1 ? 1 : 0) + (secondaryObj2 ? 1 : 0));
 	}
 
 	void setStarCounter(int index, int stars)

@@ -23,19 +23,20 @@ public class Store : MonoBehaviour
 	{
 		StoreBattingUnLockList.Clear();
 		StoreBowlingUnLockList.Clear();
-		foreach (STORE item in battingPowers)
+		foreach (STORE item in System.Enum.GetValues(typeof(STORE)))
 		{
-			if (isUnLock(item))
-			{
-				StoreBattingUnLockList.Add(item);
-			}
+			ListIfOwned(item);
 		}
-		foreach (STORE item in bowlingPowers)
+	}
+
+	// an owned batting or bowling power goes to its list
+	void ListIfOwned(STORE item)
+	{
+		List<STORE> list = System.Array.IndexOf(battingPowers, item) >= 0 ? StoreBattingUnLockList
+			: System.Array.IndexOf(bowlingPowers, item) >= 0 ? StoreBowlingUnLockList : null;
+		if (list != null && isUnLock(item) && !list.Contains(item))
 		{
-			if (isUnLock(item))
-			{
-				StoreBowlingUnLockList.Add(item);
-			}
+			list.Add(item);
 		}
 	}
 
@@ -64,14 +65,7 @@ public class Store : MonoBehaviour
 		gameManager.TotalCoinsEarned -= price;
 		PlayerPrefs.SetInt("TotalCoinsEarned", gameManager.TotalCoinsEarned);
 		PlayerPrefs.SetInt(Key(item), 1);
-		if (System.Array.IndexOf(battingPowers, item) >= 0 && !StoreBattingUnLockList.Contains(item))
-		{
-			StoreBattingUnLockList.Add(item);
-		}
-		if (System.Array.IndexOf(bowlingPowers, item) >= 0 && !StoreBowlingUnLockList.Contains(item))
-		{
-			StoreBowlingUnLockList.Add(item);
-		}
+		ListIfOwned(item);
 		gameManager.store_popup_success = true;
 	}
 

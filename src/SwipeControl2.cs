@@ -7,7 +7,7 @@ public class SwipeControl2 : MonoBehaviour
 {
 	public static SwipeControl2 SharedInstance;
 
-	public bool skipAutoSetup;
+	public bool skipAutoSetup;	// the lists set themselves up (Setup)
 	public bool clickEdgeToSwitch;	// the lists turn it off; a tap does not switch
 	public int maxValue;
 	public float partWidth;
@@ -26,14 +26,6 @@ public class SwipeControl2 : MonoBehaviour
 		if (GetType() == typeof(SwipeControl2))
 		{
 			SharedInstance = this;
-		}
-	}
-
-	void Start()
-	{
-		if (!skipAutoSetup)
-		{
-			Setup();
 		}
 	}
 

@@ -4,6 +4,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+// The tests share the engine stand-in's static state (Host, singletons): run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // Test helper: the game as the example host starts it (its scenes, on the engine stand-in), driven as a player would.
 public static class Game
 {
@@ -61,9 +64,7 @@ public static class Game
 
 	static void Settle()
 	{
-		while (Host.PendingInput > 0)
-			Host.Frame();
-		Host.RunFrames(2);
+		Program.Settle();
 	}
 
 	// Taps the centre of the button drawn with that texture (or text) in the last frame.

@@ -2,8 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The tests share the engine stand-in's static state (Host, singletons): run them one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class IPAVerificationTests
 {

@@ -20,10 +20,7 @@ public class MenuJobsTests
 
 	static void Swipe(float x1, float x2)
 	{
-		Host.Swipe(x1, 300, x2, 300);
-		while (Host.PendingInput > 0)
-			Host.Frame();
-		Host.RunFrames(2);
+		Game.Swipe(x1, 300, x2, 300);
 	}
 
 	static void OpenOptionPlate()

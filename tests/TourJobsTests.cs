@@ -19,12 +19,7 @@ public class TourJobsTests
 		Game.Press("Tournament");
 		Assert.Equal(GAME_STATE.SELECT_TEAM_TOUR, GameStates.currentState);
 		for (int i = 0; i < swipes; i++)
-		{
-			Host.Swipe(700, 300, 300, 300);
-			while (Host.PendingInput > 0)
-				Host.Frame();
-		}
-		Host.RunFrames(2);
+			Game.Swipe(700, 300, 300, 300);
 	}
 
 	// From the tour match screen: 3 overs, the ground; the first innings ends (its overs done), then the chase

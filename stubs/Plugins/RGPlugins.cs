@@ -15,13 +15,8 @@ namespace RGPlugins.IAPVerification
 {
 	public class PurchaseDetails
 	{
-		public string orderId, purchaseState, purchaseTime, developerPayload;
 		public PurchaseDetails(string orderId, string purchaseState, string purchaseTime, string developerPayload)
 		{
-			this.orderId = orderId;
-			this.purchaseState = purchaseState;
-			this.purchaseTime = purchaseTime;
-			this.developerPayload = developerPayload;
 		}
 	}
 }

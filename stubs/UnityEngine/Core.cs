@@ -123,7 +123,7 @@ namespace UnityEngine
 		public Component GetComponent(Type t) { return go.GetComponent(t); }
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal readonly List<Transform> children = new List<Transform>();
 		Transform parentT;
@@ -147,9 +147,7 @@ namespace UnityEngine
 			if (was != now) Engine.ActiveChanged(go, now);
 		}
 		internal Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int i) { return children[i]; }
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		// Child by name or relative path, inactive ones too.
 		public Transform Find(string path)

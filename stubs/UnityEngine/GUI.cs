@@ -85,12 +85,7 @@ namespace UnityEngine
 		}
 
 		// rect in the current GUI coordinates -> screen rect (top-left origin)
-		static Rect ToScreen(Rect r)
-		{
-			Vector3 a = matrix.MultiplyPoint3x4(new Vector3(r.x + offset.x, r.y + offset.y, 0));
-			Vector3 b = matrix.MultiplyPoint3x4(new Vector3(r.x + offset.x + r.width, r.y + offset.y + r.height, 0));
-			return Rect.MinMaxRect(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Max(a.x, b.x), Math.Max(a.y, b.y));
-		}
+		static Rect ToScreen(Rect r) { return ScreenOfAbsolute(new Rect(r.x + offset.x, r.y + offset.y, r.width, r.height)); }
 		static Rect Intersect(Rect a, Rect b)
 		{
 			float x0 = Math.Max(a.xMin, b.xMin), y0 = Math.Max(a.yMin, b.yMin), x1 = Math.Min(a.xMax, b.xMax), y1 = Math.Min(a.yMax, b.yMax);

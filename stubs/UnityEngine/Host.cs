@@ -35,8 +35,6 @@ namespace UnityEngine
 		// build (Awake/OnEnable of its components run after build returns), sets Application.loadedLevelName.
 		public static void LoadScene(string name) { Engine.LoadScene(name); }
 
-		// Runs code that creates objects the way a scene load does: Awake/OnEnable run after it returns.
-		public static void Build(Action build) { Engine.Build(build); }
 
 		public static void Frame() { Engine.Frame(); }
 		public static void RunFrames(int n) { for (int i = 0; i < n; i++) Engine.Frame(); }

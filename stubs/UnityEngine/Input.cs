@@ -7,7 +7,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }	// screen coordinates, bottom-left origin
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
@@ -53,7 +52,6 @@ namespace UnityEngine
 			if (current == null || !current.touch) { touchesNow = new Touch[0]; return; }
 			Vector2 p = ToScreen(current.layout);
 			Touch t = new Touch();
-			t.fingerId = 0;
 			t.position = p;
 			t.deltaPosition = current.phase == TouchPhase.Began ? Vector2.zero : p - lastTouchScreen;
 			t.deltaTime = Time.unscaledDeltaTime;

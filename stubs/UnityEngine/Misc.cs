@@ -195,7 +195,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		// The scene's camera named "Main Camera"; one is created if the scene has none.
+		// The scene's camera named "Main Camera", or null.
 		public static Camera main
 		{
 			get
@@ -206,8 +206,7 @@ namespace UnityEngine
 						Camera c = g.GetComponent<Camera>();
 						if (c != null && c.enabled) return c;
 					}
-				GameObject go = new GameObject("Main Camera");
-				return go.AddComponent<Camera>();
+				return null;
 			}
 		}
 	}

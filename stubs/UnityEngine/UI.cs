@@ -15,9 +15,4 @@ namespace UnityEngine.UI
 	{
 		public Texture texture;
 	}
-
-	// The host presses a uGUI button by calling the public handler of the scene's component, as its listener would.
-	public class Button : UnityEngine.EventSystems.UIBehaviour
-	{
-	}
 }
