@@ -84,7 +84,8 @@ public static class Program
 				MethodInfo m = b.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
 				if (m != null)
 				{
-					m.Invoke(b, null);
+					try { m.Invoke(b, null); }
+					catch (TargetInvocationException e) { Host.Exceptions.Add(e.InnerException); }	// logged, as Unity logs a listener's exception
 					return true;
 				}
 			}

@@ -138,6 +138,9 @@ public static class Scenes
 		Camera();
 		GameObject root = Child(null, "InGame");
 		InGamecontroller ig = root.AddComponent<InGamecontroller>();
+		foreach (System.Reflection.FieldInfo f in typeof(InGamecontroller).GetFields())	// the team material assets
+			if (f.FieldType == typeof(Material))
+				f.SetValue(ig, new Material(Shader.Find("Standard")));
 		root.AddComponent<AudioSource>();
 		Add<BatsmanScript>(root, "Batsman");
 		Add<BowlerScript>(root, "Bowler");

@@ -501,7 +501,7 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetInt("FunModeCurrentMatchRunsSET", 0);
                 PlayerPrefs.SetInt("no_FunBallsPlayedSET", 0);
             }
-            PlayerPrefs.SetInt("isShowGameSaveDataPopup", 0);
+            PlayerPrefs.SetInt(DataPrefix+"isShowGameSaveDataPopup", 0);
             PlayerPrefs.SetInt("isPlayingTournamentSET", 0);
             PlayerPrefs.SetInt("isFunModeSET", 0);
             LoadSelectedPlayMode();
@@ -511,7 +511,7 @@ public partial class GameManager : MonoBehaviour
         if (gui.Button(486, 399, 152, 68, IMAGE_TYPE.BTN_NO_NORMAL, IMAGE_TYPE.BTN_NO_ACTIVE))
         {
             GetData();
-            PlayerPrefs.SetInt("isShowGameSaveDataPopup", 0);
+            PlayerPrefs.SetInt(DataPrefix+"isShowGameSaveDataPopup", 0);
         }
     }
 

@@ -139,8 +139,8 @@ public partial class GameManager : MonoBehaviour
 		try {
 			Total_Coins = int.TryParse (_tmpCoins, out val) ? val : 2000;
 			PlayerPrefs.SetInt ("Initial_coin", Total_Coins);
-			GPGSManager.Instance.PostScore ("LEADERBOARD_ID_PLACEHOLDER", Total_Runs);
 			Total_Runs = int.TryParse (_tmpRuns, out val) ? val : 0;
+			GPGSManager.Instance.PostScore ("LEADERBOARD_ID_PLACEHOLDER", Total_Runs);
 			PlayerPrefs.SetInt ("Total_Runs", Total_Runs);
 			SharedInstance.SetGameLevel ();
 		} catch (Exception) {

@@ -396,6 +396,7 @@ public partial class GameManager : MonoBehaviour
 		gui.Label(273,234,390,106, "Congratulations! You have been rewarded with "+RewardedCoins+" Coins", 27, Color.white, TextAnchor.UpperCenter);
 		
 		if (gui.Button (410, 350, 121, 67, IMAGE_TYPE.NEW_BTN_OK_NORMAL, IMAGE_TYPE.NEW_BTN_OK_ACTIVE) || gui.isBackKeyPressed) {
+			gui.isBackKeyPressed = false;
 			GameStates.SetCurrent_State_TO (GameStates.previousState);
 		}
 	}

@@ -220,7 +220,8 @@ public partial class GameManager : MonoBehaviour {
         GameStates.SetCurrent_State_TO(GAME_STATE.INGAME);
         GUIManager.SharedInstance.ActiveLoadingObjects(true);
         LoadLevel("InGame");
-        RGAnalyticsManager.SendEvent("Match_Start", "tournament", "Bat_n_Bowl", string.Empty, TEAMS[TournamentplayerTeamIndex].ToString(), TEAMS[TournamentOppenentTeamIndex].ToString(), Ground_indian[GroundIndex].ToString(), overs[OverIndex].ToString(), Difficulty[DifficultyIndex], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+        if (DataPrefix == "T")
+            RGAnalyticsManager.SendEvent("Match_Start", "tournament", "Bat_n_Bowl", string.Empty, TEAMS[TournamentplayerTeamIndex].ToString(), TEAMS[TournamentOppenentTeamIndex].ToString(), Ground_indian[GroundIndex].ToString(), overs[OverIndex].ToString(), Difficulty[DifficultyIndex], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
     }
 
     private void Playmode() {

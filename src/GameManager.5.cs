@@ -184,7 +184,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 204, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -202,7 +202,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 278, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -220,7 +220,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 350, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -238,7 +238,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 421, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -477,7 +477,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 204, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -495,7 +495,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 278, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -512,7 +512,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 350, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;
@@ -530,7 +530,7 @@ public partial class GameManager : MonoBehaviour
 
 			if (!store_popup && !store_popup_success && !store_popup_Not_Succesfull && !store_popup_insufficient_coins && gui.Button(668, 421, 132, 64, IMAGE_TYPE.NEW_BTN_BUY_COINS_NORMAL, IMAGE_TYPE.NEW_BTN_BUY_COINS_ACTIVE, false, null, ""))
 			{
-				if (Application.internetReachability != NetworkReachability.NotReachable && isNetworkCheck)
+				if (Application.internetReachability == NetworkReachability.NotReachable)
 				{
 
 					isNetworkCheck = true;

@@ -119,7 +119,7 @@ public partial class GameManager : MonoBehaviour {
 			scrollPosition.y = 0f;
 		}
 		
-		if(gui.Button(362f,128f,222f,70f,"",GUIStyle.none)) {
+		if(gui.Button(408f,128f,222f,70f,"",GUIStyle.none)) {
 			Achievement_Batting_Tab = false;
 			scrollPosition.y = 0f;
 		}
@@ -143,7 +143,7 @@ public partial class GameManager : MonoBehaviour {
 			if (touch2.phase == TouchPhase.Moved) {
 				if (touchZone.Contains (touch2.position)) {
 					selected = - 1;
-					scrollPosition.y += touch2.deltaPosition.y * Time.time * 0.016f;
+					scrollPosition.y += touch2.deltaPosition.y;
 				}
 			}
 			
@@ -221,7 +221,7 @@ public partial class GameManager : MonoBehaviour {
 			int count2 = 0;
 			for (int i = 13; i < 26; ++i) {
 				// Make a rect for this row and see if it's on-screen
-				Rect rowRect = new Rect(0,i+count2*82,514f,53f);
+				Rect rowRect = new Rect(0,count2*82,514f,53f);
 				if (rowRect.yMax >= scrollPosition.y && rowRect.yMin <= scrollPosition.y + listRect.height)
 				{
 					// This row is on-screen so draw contents

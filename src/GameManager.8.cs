@@ -39,13 +39,13 @@ public partial class GameManager : MonoBehaviour {
 				gui.DrawTexture (132, BatsMan_Selected_plate_y + 12+12+5-2, 522, 23, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_SELECT_PURPLE_STRIP);
 			gui.DrawTexture (650, BatsMan_Selected_plate_y + 12+12+5-2, 209, 23, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_SELECT_SMALL_PURPLE_STRIP);
 			gui.Label (453 , BatsMan_Selected_plate_y + 13+5+8-2, 115, 30, "STRIKER", 20, Color.white, TextAnchor.MiddleCenter);
-			gui.Label (171, BatsMan_Selected_plate_y + 8+8+9-2, 296, 43, PlayerTeam [BatsManIndex].Name + " (" + PlayerTeam [BatsManIndex].BatsmanTypeLabel + ") *", 20, Color.white);
+			gui.Label (171, BatsMan_Selected_plate_y + 8+8+9-2, 296, 43, OpponentTeam [BatsManIndex].Name + " (" + OpponentTeam [BatsManIndex].BatsmanTypeLabel + ") *", 20, Color.white);
 			gui.Label (693, BatsMan_Selected_plate_y + 8+8+10-2, 221, 43, "0", 20, Color.white);
 			gui.Label (788, BatsMan_Selected_plate_y + 8+8+10-2, 221, 43, "0", 20, Color.white);
 			gui.DrawTexture (132, Runner_Selected_plate_y + 12+12+5, 522, 23, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_SELECT_PURPLE_STRIP);
 			gui.DrawTexture (650, Runner_Selected_plate_y + 12+12+5, 209, 23, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_SELECT_SMALL_PURPLE_STRIP);
 			gui.Label (453, Runner_Selected_plate_y + 13+5+8-2, 150, 30, "NON STRIKER", 20, Color.white, TextAnchor.MiddleCenter);
-			gui.Label (171, Runner_Selected_plate_y + 8+8+9-2, 296, 43, PlayerTeam [RunnerIndex].Name + " (" + PlayerTeam [RunnerIndex].BatsmanTypeLabel + ")", 20, Color.white);
+			gui.Label (171, Runner_Selected_plate_y + 8+8+9-2, 296, 43, OpponentTeam [RunnerIndex].Name + " (" + OpponentTeam [RunnerIndex].BatsmanTypeLabel + ")", 20, Color.white);
 			gui.Label (693, Runner_Selected_plate_y + 8+8+10-2, 221, 43, "0", 20, Color.white);
 			gui.Label (788, Runner_Selected_plate_y + 8+8+10-2, 221, 43, "0", 20, Color.white);
 
@@ -267,10 +267,11 @@ public partial class GameManager : MonoBehaviour {
                 }
                 else
                 {
-                    while (BowlerIndex == m_lastbowlerIndex)
+                    while (BowlerIndex == m_lastbowlerIndex && Player_Available.Count > 1)
                     {
                         BowlerIndex = A1.IndexOf((Player_Details)Player_Available[UnityEngine.Random.Range(0, Player_Available.Count)]);
                     }
+                    m_lastbowlerIndex = BowlerIndex;
                 }
 				Bowler_Selected_plate_y = y + BowlerIndex * 29-2;
 				BowlerIndex = ((Player_Details)A1[BowlerIndex]).PlayerId;

@@ -26,7 +26,7 @@ public partial class GameManager : MonoBehaviour
 			gui.DrawTexture(100.0f,173.0f,70.0f,92.0f,IMAGE_TYPE.TEX_INDIA_FLAG+opponentTeamIndex);
 			gui.Label(182.0f,188.0f,350.0f,42.0f,""+TEAMS[opponentTeamIndex],28,Color.white,TextAnchor.MiddleLeft);
 		}
-		gui.Label(552.0f,191.0f,652.0f,32.0f,"R/R :  "+( InGamecontroller.SharedInstance.CurrentMatchRuns / (float)InGamecontroller.SharedInstance.TotalOversToPlay).ToString("f1"),22,Color.white);
+		gui.Label(552.0f,191.0f,652.0f,32.0f,"R/R :  "+( InGamecontroller.SharedInstance.CurrentMatchRuns / (InGamecontroller.SharedInstance.NoOfOversDone + InGamecontroller.SharedInstance.goodBallCnt / 6f)).ToString("f1"),22,Color.white);
 		gui.Label(667.0f,191.0f,652.0f,32.0f,InGamecontroller.SharedInstance.TotalOversToPlay +" Overs",22,Color.white);
 		
 
@@ -105,7 +105,7 @@ public partial class GameManager : MonoBehaviour
 	}
 	void ShowLoadingAnim(){
 		secToLoad += Time.deltaTime;
-		if (secToLoad > 0.05f && Count < 2) {
+		if (secToLoad > 0.05f && Count < 3) {
 			switch (Count) {
 			case 0:
 				LoadingText = "LOADING.";
@@ -187,7 +187,7 @@ public partial class GameManager : MonoBehaviour
 	
 	IEnumerator WaitForYouWin(float waittime)
 	{
-		 yield return new WaitForSeconds(5);
+		 yield return new WaitForSeconds(waittime);
 		 isYouWin = true;
 
 		

@@ -540,7 +540,7 @@ public partial class GameManager : MonoBehaviour
 		if (gui.Button(194, 400, 159, 80, IMAGE_TYPE.BTN_AGREE_NORMAL, IMAGE_TYPE.BTN_AGREE_ACTIVE))
 		{
 			PlayerPrefs.SetInt("LegalAgreementAccepted", 1);
-			GameStates.SetCurrent_State_TO(GAME_STATE.MAIN_MENU);
+			DailyBonusOrMainMenu();
 		}
 		if (gui.Button(608, 400, 159, 80, IMAGE_TYPE.BTN_DISAGREE_NORMAL, IMAGE_TYPE.BTN_DISAGREE_ACTIVE) || gui.isBackKeyPressed)
 		{

@@ -7,6 +7,7 @@ public partial class GameManager : MonoBehaviour {
 		{
 			PlayerPrefs.SetString("WeeklyTournamentNo","1");
 			PlayerPrefs.SetInt("TotalCoinsEarned",1500);
+			PlayerPrefs.SetInt("Initial_coin", 2000);
 			Total_level=1;
 			PlayerPrefs.SetString("Bat0", "true");
 			PlayerPrefs.SetString("Bat1", "false");

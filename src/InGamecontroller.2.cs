@@ -62,7 +62,7 @@ public partial class InGamecontroller : MonoBehaviour
             gui.DrawTexture(555, 210, 110, 110, IMAGE_TYPE.TEX_THIRDUMPIRE_OUT);
 		}
 		
-		StartCoroutine( CallDelay_thirdUmpire( 2.0f ) );return;
+		if (decisionWaitTime == 1) StartCoroutine( CallDelay_thirdUmpire( 2.0f ) );return;
 	}
 	
 	private IEnumerator CallDelay_thirdUmpire( float waitTime ) 
@@ -103,12 +103,13 @@ public partial class InGamecontroller : MonoBehaviour
 
 	public void DisplayCoins()
 	{
-		if (isLaftShot && !isLaftButtonClicked) {
+		if (isLaftShot && !isLaftButtonClicked && GameManager.SharedInstance.Total_PowerUp > 0) {
 			isLaftButtonClicked = true;
             GameManager.SharedInstance.Total_PowerUp = GameManager.SharedInstance.Total_PowerUp - 1;
             PlayerPrefs.SetInt("Total_PowerUp", GameManager.SharedInstance.Total_PowerUp);
-		} else {
+		} else if (isLaftShot && !isLaftButtonClicked) {
 			if (GameManager.SharedInstance.Total_Coins >= 100) {
+				isLaftButtonClicked = true;
 				GameManager.SharedInstance.Total_Coins = GameManager.SharedInstance.Total_Coins - 100;
                 PlayerPrefs.SetInt("Initial_coin", GameManager.SharedInstance.Total_Coins);
 			}
@@ -275,7 +276,7 @@ public partial class InGamecontroller : MonoBehaviour
 
 	public void DisplayHUD()
 	{
-		if (this.currentState != INGAME_STATES.UMPIRE_DECISION || this.currentState != INGAME_STATES.START_BOWLING ||
+		if (this.currentState != INGAME_STATES.UMPIRE_DECISION && this.currentState != INGAME_STATES.START_BOWLING &&
 			this.currentState != INGAME_STATES.READY_TO_PLAY)
 		{			
 			BallIndicatorScript.SharedInstance.DisplayIndicator ();

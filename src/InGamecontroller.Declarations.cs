@@ -192,19 +192,19 @@ public partial class InGamecontroller : MonoBehaviour
 	public Vector2 TargetScorePos = new Vector2(228, 426);
 	public Vector2 TargetScoreSize = new Vector2(450, 35);
 
-	/********************** Team materials of the players, fielders and runners **********/
-	public Material playerMaterial = new Material();
-	public Material playerPropsMaterial = new Material();
-	public Material PlayerhelmetPropsMaterial = new Material();
-	public Material opponentMaterial = new Material();
-	public Material opponentPropsMaterial = new Material();
-	public Material OpponenthelmatePropsmaterial = new Material();
-	public Material fielderMaterial = new Material();
-	public Material FielderPropsMaterial = new Material();
-	public Material RunnerMaterial = new Material();
-	public Material RunnerPropsMaterial = new Material();
-	public Material RunnerHelmateMaterial = new Material();
-	public Material WicketkeeperHelmateMaterial = new Material();
+	/********************** Team materials of the players, fielders and runners (the scene's material assets) **********/
+	public Material playerMaterial;
+	public Material playerPropsMaterial;
+	public Material PlayerhelmetPropsMaterial;
+	public Material opponentMaterial;
+	public Material opponentPropsMaterial;
+	public Material OpponenthelmatePropsmaterial;
+	public Material fielderMaterial;
+	public Material FielderPropsMaterial;
+	public Material RunnerMaterial;
+	public Material RunnerPropsMaterial;
+	public Material RunnerHelmateMaterial;
+	public Material WicketkeeperHelmateMaterial;
 
 	void Awake()
 	{

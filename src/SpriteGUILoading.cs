@@ -44,7 +44,7 @@ public class SpriteGUILoading: MonoBehaviour
 	{
 		if(PlayAnimation)
 		{
-        waitTime += 0.01f;
+        waitTime += Time.deltaTime;
         LoadingSpritePlay();
 		}
 	}

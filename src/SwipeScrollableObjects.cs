@@ -35,7 +35,7 @@ public class SwipeScrollableObjects : MonoBehaviour
         swipeCtrl.maxValue = obj.Length - 1; // number of content
         swipeCtrl.currentValue = swipeCtrl.maxValue;
         swipeCtrl.startValue = Mathf.RoundToInt(swipeCtrl.maxValue * 0.5f);
-        swipeCtrl.partWidth = Screen.width / swipeCtrl.maxValue;
+        swipeCtrl.partWidth = Screen.width / Mathf.Max(1, swipeCtrl.maxValue);
         swipeCtrl.Setup(); // setup
 
         swipeSmoothFactor = 1.0f / swipeCtrl.maxValue;

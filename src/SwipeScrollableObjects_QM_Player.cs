@@ -33,7 +33,7 @@ public class SwipeScrollableObjects_QM_Player : MonoBehaviour
 	    swipeCtrl.maxValue = obj.Length - 1;
 	    swipeCtrl.currentValue = swipeCtrl.maxValue;
 	    swipeCtrl.startValue = Mathf.RoundToInt(swipeCtrl.maxValue * 0.5f);
-	    swipeCtrl.partWidth = Screen.width/swipeCtrl.maxValue;
+	    swipeCtrl.partWidth = Screen.width/Mathf.Max(1, swipeCtrl.maxValue);
 	    swipeCtrl.Setup();
 	    swipeSmoothFactor = 1.0f/swipeCtrl.maxValue;
 

@@ -33,13 +33,14 @@ public static class Game
 		Host.RunFrames(2);
 	}
 
-	// From a first run's loading screen to the main menu: sound prompt, legal agreement.
+	// From a first run's loading screen to the main menu: sound prompt, legal agreement, the first daily bonus (1500 + 100 coins).
 	public static void ToMainMenu()
 	{
 		NewRun();
 		Host.Wait(5.5f);
 		Tap(595, 85);
 		Tap(273, 440);
+		TapButton("BTN_CLAIM_NORMAL");
 		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
 	}
 

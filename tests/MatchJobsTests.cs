@@ -85,6 +85,7 @@ public class MatchJobsTests
 		Assert.True(Game.Shows("IND"));
 
 		Host.Wait(1f);
+		Assert.Equal(2000 + 100, PlayerPrefs.GetInt("Initial_coin"));     // the HUD's frames take no coins
 		Game.Tap(480, 300);
 		Host.Wait(0.5f);
 		Assert.Equal(INGAME_STATES.START_BOWLING, Match.currentState);
@@ -96,19 +97,48 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 7: the balls of an over (one wide), the opponent's next bowler, the chase won: the game decision
-	// shows the win and its coins, and its continue returns to the main menu.
+	// Job 6: the opponent wins the toss and bats: the batsman select, on its way to the match, shows the opponent's openers.
+	[Fact]
+	public void TheOpponentWinsTheTossAndItsOpenersAreShown()
+	{
+		QuickMatch("BatAndBowl");
+		Continue();
+		Host.Seed(0);
+		Continue();
+		Assert.False(Match.playerWinToss);
+		Assert.False(Match.isPlayerBatting);
+		var shown = new List<string>();
+		for (int i = 0; i < 400; i++)
+		{
+			Host.Frame();
+			if (GameStates.currentState == GAME_STATE.START_BATSMAN_SELECT_SCREEN)
+				shown.AddRange(Host.DrawList.ConvertAll(d => d.Text));
+		}
+		Player_Details striker = Gm.OpponentTeam[0], nonStriker = Gm.OpponentTeam[1];
+		Assert.Contains(striker.Name + " (" + striker.BatsmanTypeLabel + ") *", shown);
+		Assert.Contains(nonStriker.Name + " (" + nonStriker.BatsmanTypeLabel + ")", shown);
+		Assert.DoesNotContain(Gm.PlayerTeam[0].Name + " (" + Gm.PlayerTeam[0].BatsmanTypeLabel + ") *", shown);
+		Game.NoErrors();
+	}
+
+	// Job 7: the balls of an over (one wide), the opponent's next bowler (the one left, though he bowled last), the chase
+	// won: the game decision shows the win and its coins, and its continue returns to the main menu.
 	[Fact]
 	public void AnOverOfBallsThenTheChaseWonEndsInTheWinScreenWithItsCoins()
 	{
 		BatToThePitch();
 		int target = Match.TargetRuns;
+		List<Player_Details> bowlers = Gm.OpponentTeam.FindAll(p => p.BowlerBowlingType != BOWLER_TYPE.NONE);
+		Player_Details left = bowlers.Find(p => p != BowlerScript.SharedInstance.BowlerObject);
+		bowlers.ForEach(p => p.isBowlerAvailable = p == left);
+		Gm.m_lastbowlerIndex = bowlers.IndexOf(left);
 		Ball(1, BALL_TYPE.WIDE_BALL);
 		for (int i = 0; i < 6; i++)
 			Ball(1);
 		Assert.Equal(1, Match.NoOfOversDone);
 		Assert.Equal(GAME_STATE.BOWLER_SELECT_SCREEN, GameStates.currentState);
 		Host.RunFrames(2);
+		Assert.Equal(left.PlayerId, Gm.BowlerIndex);
 		Continue();
 		Assert.Equal(INGAME_STATES.SHOW_PITCH, Match.currentState);
 
@@ -118,7 +148,7 @@ public class MatchJobsTests
 		Assert.Equal(GAME_STATE.GAME_DECISION, GameStates.currentState);
 		Assert.True(Game.Shows("TEX_YOU_WIN"));
 		Assert.True(Game.Shows("COINS EARNED : 200"));
-		Assert.Equal(1700, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1800, PlayerPrefs.GetInt("TotalCoinsEarned"));
 		Continue();
 		Host.Wait(1f);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
@@ -149,6 +179,8 @@ public class MatchJobsTests
 		Game.Tap(700, 300);
 		Assert.Equal(1, BallIndicatorScript.SharedInstance.SpinDirection);
 		Assert.Equal(INGAME_STATES.START_BOWLING, Match.currentState);
+		Host.RunFrames(2);
+		Assert.False(Game.Shows("TEX_BALL_GLOW"));            // no indicator while the ball is bowled
 		Game.NoErrors();
 	}
 
@@ -173,6 +205,9 @@ public class MatchJobsTests
 		Host.Wait(2.5f);
 		Assert.Equal(UMPIRE_DECISION.OUT, Umpire.SharedInstance.currentDecision);
 		Assert.True(Match.isShowThirdUmpireDecision);
+		Effects.SharedInstance.DisplayEffect(EFFECTS.NONE);
+		Host.Wait(1f);
+		Assert.False(Effects.SharedInstance.showEffect);     // the decision came once
 
 		Match.WicketCount++;
 		GameStates.SetCurrent_State_TO(GAME_STATE.BATSMAN_SELECT_SCREEN);
@@ -258,7 +293,7 @@ public class MatchJobsTests
 		Match.CheckGameStatus();
 		Host.RunFrames(2);
 		Assert.True(Game.Shows("TEX_YOU_LOSE"));
-		Assert.Equal(1500, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1600, PlayerPrefs.GetInt("TotalCoinsEarned"));
 
 		QuickMatch("BatAndBowl");
 		Match.WicketCount = 10;

@@ -42,17 +42,19 @@ public class MenuJobsTests
 		Host.Wait(2f);
 	}
 
-	// Job 2: at a later start the daily bonus shows; claiming adds the day's coins and leads to the menu. It comes once a day;
-	// each day takes the next of the week's seven, and after the seventh the week starts again.
+	// Job 2: the daily bonus (the first run's claimed on the way to the menu) shows at a later start a day on; claiming adds
+	// the day's coins and leads to the menu. It comes once a day; each day takes the next of the week's seven, and after
+	// the seventh the week starts again.
 	[Fact]
 	public void DailyBonusOncePerDayThroughTheWeekThenAgain()
 	{
 		Game.ToMainMenu();
-		int coins = 1500;
-		for (int day = 0; day < 8; day++)
+		int coins = 1600;
+		StartAgain();
+		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
+		for (int day = 1; day < 8; day++)
 		{
-			if (day > 0)
-				DayPasses();
+			DayPasses();
 			StartAgain();
 			Assert.Equal(GAME_STATE.DAILY_BONUS, GameStates.currentState);
 			Assert.Equal(day % 7, PlayerPrefs.GetInt("TempCurrentDate"));
@@ -85,7 +87,6 @@ public class MenuJobsTests
 		Assert.Equal(2, PlayerPrefs.GetInt("DifficultyIndex"));
 
 		StartAgain();
-		Game.TapButton("BTN_CLAIM_NORMAL");
 		Assert.True(GameManager.SharedInstance.isButtonMode);
 		OpenOptionPlate();
 		Game.TapButton("BTN_MENU_SETTINGS_NORMAL");
@@ -174,7 +175,6 @@ public class MenuJobsTests
 		Game.ToMainMenu();
 		PlayQuickMatch();
 		StartAgain();
-		Game.TapButton("BTN_CLAIM_NORMAL");
 		Game.Press("QuickMatchButton");
 		Assert.Equal(GAME_STATE.GAMEDATASAVE_POPUP, GameStates.currentState);
 		Assert.True(Game.ShowsText("PREVIOUS QUICK MATCH PLAYED?"));
@@ -195,7 +195,6 @@ public class MenuJobsTests
 		Game.ToMainMenu();
 		PlayQuickMatch();
 		StartAgain();
-		Game.TapButton("BTN_CLAIM_NORMAL");
 		Game.Press("QuickMatchButton");
 		Game.TapButton("NEW_BTN_NO_NORMAL");
 		Assert.Equal(GAME_STATE.SELECT_TEAM, GameStates.currentState);
@@ -230,12 +229,12 @@ public class MenuJobsTests
 		Game.TapButton("BTN_DISAGREE_NORMAL");
 		Assert.Equal(GAME_STATE.LEGAL_AGREEMENT, GameStates.currentState);
 		Game.TapButton("BTN_AGREE_NORMAL");
-		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
+		Assert.Equal(GAME_STATE.DAILY_BONUS, GameStates.currentState);
 		Assert.Equal(1, PlayerPrefs.GetInt("LegalAgreementAccepted"));
+		Game.TapButton("BTN_CLAIM_NORMAL");
 
 		StartAgain();
-		Assert.Equal(GAME_STATE.DAILY_BONUS, GameStates.currentState);
-		Game.TapButton("BTN_CLAIM_NORMAL");
+		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
 		Game.TapButton("GPGS");
 		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
 		Game.NoErrors();

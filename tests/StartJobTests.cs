@@ -3,7 +3,8 @@ using Xunit;
 
 public class StartJobTests
 {
-	// Job 1: loading screen, sound prompt, legal agreement, main menu with the first run's 1500 coins; they survive a restart.
+	// Job 1: loading screen, sound prompt, legal agreement, the first daily bonus, main menu with the first run's 1500 + 100
+	// coins (the coin tally, 2000, gets the bonus too); they survive a restart.
 	[Fact]
 	public void FirstRunReachesTheMainMenuWithItsCoinsAndKeepsThemAcrossARestart()
 	{
@@ -14,11 +15,14 @@ public class StartJobTests
 		Assert.Equal(GAME_STATE.SOUND_ONOFF, GameStates.currentState);
 		Game.Tap(595, 85);
 		Game.TapButton("BTN_AGREE_NORMAL");
+		Assert.Equal(GAME_STATE.DAILY_BONUS, GameStates.currentState);
+		Game.TapButton("BTN_CLAIM_NORMAL");
 		Assert.Equal(GAME_STATE.MAIN_MENU, GameStates.currentState);
-		Assert.True(Game.Shows("1500"));
+		Assert.True(Game.Shows("1600"));
 
 		Game.Restart();
-		Assert.Equal(1500, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1600, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(2000 + 100, PlayerPrefs.GetInt("Initial_coin"));
 		Game.NoErrors();
 	}
 }

@@ -17,7 +17,7 @@ public class StoreJobsTests
 		Assert.True(Game.Shows("Purchase Successful."));
 		Game.TapButton("NEW_BTN_OK_NORMAL");
 		Assert.True(Game.Shows("TEX_STORE_LOCK"));
-		Assert.Equal(500, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(600, PlayerPrefs.GetInt("TotalCoinsEarned"));
 		Game.Back();
 
 		Game.Press("QuickMatchButton");
@@ -39,8 +39,8 @@ public class StoreJobsTests
 		Game.NoErrors();
 	}
 
-	// The store's refusals: a power-up dearer than the coins (insufficient coins popup, nothing taken), and a coin pack
-	// on the billing stand-in (unpaid: no coins, no popup).
+	// The store's refusals: a power-up dearer than the coins (insufficient coins popup, nothing taken), a coin pack
+	// without internet (the network popup) and with it on the billing stand-in (unpaid: no coins, no popup).
 	[Fact]
 	public void StoreRefusesAPowerUpTooDearAndTheCoinPackStaysUnpaid()
 	{
@@ -49,15 +49,20 @@ public class StoreJobsTests
 		Game.Tap(734, 395);                  // BAT MAD UMPIRE, 2000
 		Game.TapButton("NEW_BTN_YES_NORMAL");
 		Assert.True(Game.Shows("Insufficient Coins"));
-		Assert.Equal(1500, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1600, PlayerPrefs.GetInt("TotalCoinsEarned"));
 		Assert.Equal(0, PlayerPrefs.GetInt("BAT MAD UMPIRE"));
 		Game.TapButton("NEW_BTN_OK_NORMAL");
 
 		Game.Tap(694, 166);                  // coin packs tab
 		Game.Tap(734, 236);
+		Assert.True(Game.ShowsText("Network Not reachable."));
+		Game.TapButton("NEW_BTN_OK_NORMAL");
+		Assert.False(Game.ShowsText("Network Not reachable."));
+		Host.Online = true;
+		Game.Tap(734, 236);
 		Game.TapButton("NEW_BTN_YES_NORMAL");
 		Assert.Contains(Host.Log, l => l.Contains("PurchaseProduct(com.seldetro.urf.coin_pack1)"));
-		Assert.Equal(1500, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1600, PlayerPrefs.GetInt("TotalCoinsEarned"));
 		Assert.False(Game.Shows("Purchase Successful."));
 
 		Game.Back();
@@ -76,11 +81,12 @@ public class StoreJobsTests
 		Assert.Contains(Host.Log, l => l.Contains("Toast: No Internet Connection"));
 		Assert.DoesNotContain(Host.Log, l => l.Contains("ShowVideoRewardAd"));
 		Assert.Equal(GAME_STATE.STORE, GameStates.currentState);
-		Assert.Equal(1500, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1600, PlayerPrefs.GetInt("TotalCoinsEarned"));
 		Game.NoErrors();
 	}
 
-	// Job 12: the achievements screen, from the menu's achievements button: each row locked or unlocked.
+	// Job 12: the achievements screen, from the menu's achievements button: each row locked or unlocked; a drag scrolls
+	// the list as far a minute later as at first.
 	[Fact]
 	public void AchievementsScreenShowsEachAchievementLockedOrUnlocked()
 	{
@@ -91,6 +97,17 @@ public class StoreJobsTests
 		Assert.True(Game.ShowsText("BOUNDARY BLASTER"));
 		Assert.Equal(1, Host.DrawList.Count(d => d.Texture == "NEW_TEX_UNLOCK"));
 		Assert.Equal(4, Host.DrawList.Count(d => d.Texture == "NEW_TEX_LOCK"));  // the rows in view
+		float[] dragged = new float[2];
+		for (int i = 0; i < 2; i++)
+		{
+			float y = GameManager.SharedInstance.scrollPosition.y;
+			Game.Swipe(500, 450, 500, 350);
+			Host.Wait(1f);
+			dragged[i] = GameManager.SharedInstance.scrollPosition.y - y;
+			Host.Wait(60f);
+		}
+		Assert.True(dragged[0] > 0);
+		Assert.Equal(dragged[0], dragged[1], 1);
 
 		Game.Tap(480, 163);                  // bowling tab
 		Assert.True(Game.ShowsText("RAISE TO BALL"));
@@ -134,7 +151,7 @@ public class StoreJobsTests
 	{
 		Game.ToMainMenu();
 		Store store = Store.SharedInstance;
-		GameManager.SharedInstance.updateTotalcoinsEarned(4500);         // 6000
+		GameManager.SharedInstance.updateTotalcoinsEarned(4400);         // 6000
 		store.UnLock(STORE.JUMP_TO_SEMIFINAL);                           // 3000
 		store.UnLock(STORE.FIRE_BALL);                                   // 1500
 		store.UnLock(STORE.VAMPIRE_BATSMAN);                             // 1500: exactly enough

@@ -221,7 +221,7 @@ public class TourJobsTests
 		Assert.True(Game.Shows("Secondary Objective 1 = 50"));
 		Assert.True(Game.Shows(" Secondary Objective 2 = 0"));
 		Assert.Equal(2, PlayerPrefs.GetInt("SC_First_StarCount1"));
-		Assert.Equal(1500 + 250 + 50 + 50 + 17 * 10, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1600 + 250 + 50 + 50 + 17 * 10, PlayerPrefs.GetInt("TotalCoinsEarned"));
 
 		Game.TapButton("NEW_BTN_PAUSE_NEXTMATCH_NORMAL");
 		Host.Wait(1f);
@@ -286,7 +286,7 @@ public class TourJobsTests
 		Continue();
 		Host.Wait(1f);
 		Assert.Equal("MINI_GAME_GECHA", Application.loadedLevelName);
-		Assert.Equal(1200, PlayerPrefs.GetInt("TotalCoinsEarned"));
+		Assert.Equal(1300, PlayerPrefs.GetInt("TotalCoinsEarned"));
 		Assert.Equal(50, GachaManager.totalBalls);
 
 		Game.Back();

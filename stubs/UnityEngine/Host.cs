@@ -23,6 +23,8 @@ namespace UnityEngine
 
 		// Debug.Log output (the latest lines); also written to standard error while DebugToStderr is set.
 		public static readonly List<string> Log = new List<string>();
+		// Application.internetReachability: false (no internet) unless a test sets it; Reset clears it.
+		public static bool Online;
 		public static bool DebugToStderr = Environment.GetEnvironmentVariable("UNITY_STUB_QUIET") == null;
 
 		// Exceptions thrown by the scripts (logged, and the frame went on, as in Unity).
@@ -95,6 +97,7 @@ namespace UnityEngine
 			GUI.Reset();
 			Log.Clear();
 			Exceptions.Clear();
+			Online = false;
 			Random.InitState(0);
 		}
 	}

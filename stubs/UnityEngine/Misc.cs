@@ -34,7 +34,8 @@ namespace UnityEngine
 		// LoadLevel is applied at the start of the next frame (Host.Frame).
 		public static void LoadLevel(string name) { Engine.pendingLevel = name; }
 		public static bool isLoadingLevel { get { return Engine.pendingLevel != null; } }
-		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }	// no internet here
+		// no internet here, unless a test's own call sets Host.Online
+		public static NetworkReachability internetReachability { get { return Host.Online ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; } }
 		public static bool isEditor { get { return false; } }	// plays as the phone build
 		public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
 		public static void Quit() { Debug.Log("Application.Quit"); }
@@ -156,6 +157,12 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Texture mainTexture;
+		public Material(Shader shader) { }
+	}
+
+	public class Shader : Object
+	{
+		public static Shader Find(string name) { return new Shader { name = name }; }
 	}
 
 	public class AudioClip : Object { }
