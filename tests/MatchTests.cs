@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The match (job 6), its over and innings accounting (job 7) and the batting swipe (job 18).
-public class MatchJobsTests
+// The match, its over and innings accounting and the batting swipe.
+public class MatchTests
 {
 	static InGamecontroller Match { get { return InGamecontroller.SharedInstance; } }
 	static GameManager Gm { get { return GameManager.SharedInstance; } }
@@ -62,7 +62,7 @@ public class MatchJobsTests
 		Match.setOverDetails();
 	}
 
-	// Job 6: ground view, toss won by the player who bats, batsman select, store, batsmen walk in, the HUD,
+	// Ground view, toss won by the player who bats, batsman select, store, batsmen walk in, the HUD,
 	// a tap on the pitch: the opponent's bowler picks cursor, speed and spin and the match waits at the bowl;
 	// the pause menu and resume.
 	[Fact]
@@ -97,7 +97,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 6: the opponent wins the toss and bats: the batsman select, on its way to the match, shows the opponent's openers.
+	// The opponent wins the toss and bats: the batsman select, on its way to the match, shows the opponent's openers.
 	[Fact]
 	public void TheOpponentWinsTheTossAndItsOpenersAreShown()
 	{
@@ -121,7 +121,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 7: the balls of an over (one wide), the opponent's next bowler (the one left, though he bowled last), the chase
+	// The balls of an over (one wide), the opponent's next bowler (the one left, though he bowled last), the chase
 	// won: the game decision shows the win and its coins, and its continue returns to the main menu.
 	[Fact]
 	public void AnOverOfBallsThenTheChaseWonEndsInTheWinScreenWithItsCoins()
@@ -156,7 +156,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 6, the bowler's taps: the field setting, the ball cursor (only on the pitch), the speed meter, the spin.
+	// The bowler's taps: the field setting, the ball cursor (only on the pitch), the speed meter, the spin.
 	[Fact]
 	public void TheBowlerSetsTheFieldThePitchOfTheBallItsSpeedAndSpin()
 	{
@@ -184,7 +184,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 6, what the delivery scripts bring up: the run and cancel-run button, the third umpire's decision,
+	// What the delivery scripts bring up: the run and cancel-run button, the third umpire's decision,
 	// and after a wicket the batsman select screen whose continue returns to the match.
 	[Fact]
 	public void RunAndCancelRunButtonsTheThirdUmpireAndTheNextBatsman()
@@ -220,7 +220,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 7 rules, the bowling side: a maiden over ending in a wicket hat-trick (bowler's maidens, the total wicket
+	// The bowling side: a maiden over ending in a wicket hat-trick (bowler's maidens, the total wicket
 	// count, achievements), then extras, balls and run rate of the next over and the bowler's runs.
 	[Fact]
 	public void AnOverIsSixGoodBallsExtrasAsideAndAMaidenHatTrickUnlocksItsAchievements()
@@ -265,7 +265,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 7 rules: CheckGameStatus's endings of a chase (overs out short: the bowling side wins; one run short: a tie;
+	// CheckGameStatus's endings of a chase (overs out short: the bowling side wins; one run short: a tie;
 	// all out: the batting side loses), and a first innings all out: innings end, then the other side's target.
 	[Fact]
 	public void TheMatchEndsInAWinATieOrALossAndAFirstInningsAllOutSetsTheTarget()
@@ -309,7 +309,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 7 rules: the fours and sixes hat-tricks, counted after each ball as the delivery scripts call them:
+	// The fours and sixes hat-tricks, counted after each ball as the delivery scripts call them:
 	// three in a row make one, six in a row two, a ball between breaks the run.
 	[Fact]
 	public void FoursAndSixesHatTricksCountEachThreeInARow()
@@ -355,7 +355,7 @@ public class MatchJobsTests
 		return bat.shot;
 	}
 
-	// Job 18: on a ground, a swipe of the striker becomes a shot by its angle; a lofted one tilts the swipe indicator up.
+	// On a ground, a swipe of the striker becomes a shot by its angle; a lofted one tilts the swipe indicator up.
 	[Fact]
 	public void ASwipeOnTheGroundBecomesAShot()
 	{
@@ -374,7 +374,7 @@ public class MatchJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 18 rules: the shot of each swipe direction (layout coordinates: y grows downwards) for a right and a left
+	// The shot of each swipe direction (layout coordinates: y grows downwards) for a right and a left
 	// handed batsman, front view: twelve shots of 30 degrees each.
 	[Theory]
 	[InlineData(BATSMAN_TYPE.RIGHT_HAND, 200, 0, BATSMAN_STATES.SQUARE_CUT)]

@@ -1,9 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-public class StartJobTests
+public class StartTests
 {
-	// Job 1: loading screen, sound prompt, legal agreement, the first daily bonus, main menu with the first run's 1500 + 100
+	// Loading screen, sound prompt, legal agreement, the first daily bonus, main menu with the first run's 1500 + 100
 	// coins (the coin tally, 2000, gets the bonus too); they survive a restart.
 	[Fact]
 	public void FirstRunReachesTheMainMenuWithItsCoinsAndKeepsThemAcrossARestart()

@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// Tournament (job 8), quick challenges (job 9) and the mini games (job 13).
-public class TourJobsTests
+// Tournament, quick challenges and the mini games.
+public class TourTests
 {
 	static InGamecontroller Match { get { return InGamecontroller.SharedInstance; } }
 	static GameManager Gm { get { return GameManager.SharedInstance; } }
@@ -51,7 +51,7 @@ public class TourJobsTests
 		Assert.Equal(win, Gm.isPlayerTeamWin);
 	}
 
-	// Job 8: team select (swiped to AUSTRALIA), group table, next tour match, overs, the match won: the win goes into
+	// Team select (swiped to AUSTRALIA), group table, next tour match, overs, the match won: the win goes into
 	// the group table (1 win, 2 points) and the next group match is against the next team of the schedule.
 	[Fact]
 	public void ATournamentMatchWonFromTheTeamSelectGoesIntoTheGroupTable()
@@ -77,7 +77,7 @@ public class TourJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 8 rules: three group wins lead to the semi-final, a won semi-final to the final, and the won final (the
+	// Three group wins lead to the semi-final, a won semi-final to the final, and the won final (the
 	// trophy) ends the tournament: back to the main menu with the tournament reset.
 	[Fact]
 	public void GroupWinsLeadToTheSemiFinalTheFinalAndTheTrophy()
@@ -108,7 +108,7 @@ public class TourJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 8 rules: a lost group match is a loss in the table and two points to the opponent; with fewer than two
+	// A lost group match is a loss in the table and two points to the opponent; with fewer than two
 	// group wins the third match ends in "not qualified", whose OK returns to the main menu with the tournament reset.
 	[Fact]
 	public void GroupLossesGoIntoTheTableAndEndInNotQualified()
@@ -146,7 +146,7 @@ public class TourJobsTests
 		PlayerPrefs.SetInt(Gm.StoreProducts[(int)STORE.JUMP_TO_SEMIFINAL], 1);
 	}
 
-	// Job 8 rules, the jump-to-semi-final power-up: owned at the team select, the first match is the semi-final;
+	// The jump-to-semi-final power-up: owned at the team select, the first match is the semi-final;
 	// owned during the group stage, the group match's end jumps to the semi-final and uses it up.
 	[Fact]
 	public void JumpToSemiFinalSkipsTheGroupStage()
@@ -169,7 +169,7 @@ public class TourJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 8, the weekly tournament's quit popup (the state its save-data popup's No sets): Yes starts a new weekly match.
+	// The weekly tournament's quit popup (the state its save-data popup's No sets): Yes starts a new weekly match.
 	[Fact]
 	public void WeeklyTournamentQuitPopupStartsANewWeeklyMatch()
 	{
@@ -198,7 +198,7 @@ public class TourJobsTests
 		Assert.Equal(GAME_STATE.SUB_CHALLANGES_ONE, GameStates.currentState);
 	}
 
-	// Job 9: the beginner's first sub-challenge (open, the next ones locked), its match chased with two fours:
+	// The beginner's first sub-challenge (open, the next ones locked), its match chased with two fours:
 	// the challenge result shows the objectives' coins, the coins are added, and next match opens sub-challenge two.
 	[Fact]
 	public void AChallengeWonShowsItsResultAddsItsCoinsAndUnlocksTheNext()
@@ -230,7 +230,7 @@ public class TourJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 9 rules: a locked sub-challenge does not start; a challenge lost (overs out short of the target) keeps its
+	// A locked sub-challenge does not start; a challenge lost (overs out short of the target) keeps its
 	// star for the objective met, unlocks nothing, and its result's main menu button returns to the menu.
 	[Fact]
 	public void ALockedChallengeDoesNotStartAndALostOneUnlocksNothing()
@@ -273,7 +273,7 @@ public class TourJobsTests
 		Assert.Equal(GAME_STATE.MINIGAMES, GameStates.currentState);
 	}
 
-	// Job 13: spin to win (a choice, its coins taken, the gacha with 50 balls) and hit and score (the fun ground).
+	// Spin to win (a choice, its coins taken, the gacha with 50 balls) and hit and score (the fun ground).
 	[Fact]
 	public void SpinToWinTakesTheChoicesCoinsAndHitAndScoreLoadsTheFunGround()
 	{
@@ -309,7 +309,7 @@ public class TourJobsTests
 		Host.RunFrames(2);
 	}
 
-	// Job 13 rules: hit and score lasts till the wicket, shows runs in balls and the best score, kept only when
+	// Hit and score lasts till the wicket, shows runs in balls and the best score, kept only when
 	// beaten (and across a restart); try again starts from nothing, no returns to the main menu.
 	[Fact]
 	public void HitAndScoreKeepsItsBestScoreAndTriesAgain()

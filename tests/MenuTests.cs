@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class MenuJobsTests
+public class MenuTests
 {
 	// A later start, up to the screen after the sound prompt (daily bonus or main menu).
 	static void StartAgain()
@@ -42,7 +42,7 @@ public class MenuJobsTests
 		Host.Wait(2f);
 	}
 
-	// Job 2: the daily bonus (the first run's claimed on the way to the menu) shows at a later start a day on; claiming adds
+	// The daily bonus (the first run's claimed on the way to the menu) shows at a later start a day on; claiming adds
 	// the day's coins and leads to the menu. It comes once a day; each day takes the next of the week's seven, and after
 	// the seventh the week starts again.
 	[Fact]
@@ -69,7 +69,7 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 3: settings from the option plate; back saves the control choice and returns to the menu; it, the sound and the
+	// Settings from the option plate; back saves the control choice and returns to the menu; it, the sound and the
 	// difficulty (the one the matches read) survive a restart.
 	[Fact]
 	public void SettingsAreSavedOnBackAndKeptAcrossARestart()
@@ -94,7 +94,7 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 4: help (its two tabs) and about us from the option plate; back returns to the menu.
+	// Help (its two tabs) and about us from the option plate; back returns to the menu.
 	[Fact]
 	public void HelpAndAboutUsOpenFromTheOptionPlateAndGoBack()
 	{
@@ -117,7 +117,7 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 5: quick match set-up: two different teams, ground, overs, difficulty, batting only; the second ground loads.
+	// Quick match set-up: two different teams, ground, overs, difficulty, batting only; the second ground loads.
 	[Fact]
 	public void QuickMatchSetUpLoadsTheChosenGround()
 	{
@@ -168,7 +168,7 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 14: a quick match left on its ground; at the next start quick match asks, and "yes" resumes it.
+	// A quick match left on its ground; at the next start quick match asks, and "yes" resumes it.
 	[Fact]
 	public void SavedQuickMatchIsResumed()
 	{
@@ -218,7 +218,7 @@ public class MenuJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 15: the legal agreement comes once, before the menu; Google Play, not signed in and without internet, leaves the menu as it is.
+	// The legal agreement comes once, before the menu; Google Play, not signed in and without internet, leaves the menu as it is.
 	[Fact]
 	public void LegalAgreementOnceAndGooglePlayWithoutSignIn()
 	{

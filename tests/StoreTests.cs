@@ -2,9 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class StoreJobsTests
+public class StoreTests
 {
-	// Job 10: a power-up bought in the menu's store (confirmation, success, coins taken) is on the match's HUD and used there.
+	// A power-up bought in the menu's store (confirmation, success, coins taken) is on the match's HUD and used there.
 	[Fact]
 	public void PowerUpBoughtWithCoinsIsUsedInAMatch()
 	{
@@ -70,7 +70,7 @@ public class StoreJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 11: free coins from the menu and the store (ads stand-in, no internet): no video, no coins, no gratification popup.
+	// Free coins from the menu and the store (ads stand-in, no internet): no video, no coins, no gratification popup.
 	[Fact]
 	public void FreeCoinsWithoutInternetShowNoVideoAndGiveNothing()
 	{
@@ -85,7 +85,7 @@ public class StoreJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 12: the achievements screen, from the menu's achievements button: each row locked or unlocked; a drag scrolls
+	// The achievements screen, from the menu's achievements button: each row locked or unlocked; a drag scrolls
 	// the list as far a minute later as at first.
 	[Fact]
 	public void AchievementsScreenShowsEachAchievementLockedOrUnlocked()
@@ -118,7 +118,7 @@ public class StoreJobsTests
 		Game.NoErrors();
 	}
 
-	// Job 17: while a match loads, the menu's loading sprite steps through its 3 x 3 cells; the ground hides it.
+	// While a match loads, the menu's loading sprite steps through its 3 x 3 cells; the ground hides it.
 	[Fact]
 	public void LoadingSpriteAnimatesWhileAMatchLoads()
 	{
