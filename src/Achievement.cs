@@ -54,7 +54,7 @@ public class Achievement : MonoBehaviour
 	{
 		gui.setGUIScale();
 		gui.DrawTexture(153, 100, 654, 94, IMAGE_TYPE.NEW_TEX_ACHIEVEMENT_STRIP);
-		gui.DrawTexture(168, 115, 98, 56, (IMAGE_TYPE)(892 + (int)currentAchievement));
+		gui.DrawTexture(168, 115, 98, 56, IMAGE_TYPE.TEX_ACHIEVE_ICON_1 + (int)currentAchievement);
 		gui.Label(271, 112, 514, 53, " ACHIEVEMENT UNLOCKED", 23);
 		gui.Label(268, 140, 534, 53, " " + Key(currentAchievement), 24, Color.yellow);
 	}

@@ -443,10 +443,10 @@ public partial class GameManager : MonoBehaviour {
 
         gui.Label(155f, 137f, 353f, 47f, "YOUR TEAM", 36, Color.white, TextAnchor.MiddleLeft);
         gui.Label(78f, 444, 353f, 47f, "" + TEAMS[TournamentplayerTeamIndex], 36, Color.white, TextAnchor.MiddleCenter);
-        gui.DrawTexture(182f, 228f, 150f, 181f, (IMAGE_TYPE)(837 + TournamentplayerTeamIndex));
+        gui.DrawTexture(182f, 228f, 150f, 181f, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + TournamentplayerTeamIndex);
         gui.Label(574f, 137f, 353f, 47f, "OPPONENT TEAM", 36, Color.white, TextAnchor.MiddleLeft);
         gui.Label(539, 444f, 353f, 47f, "" + TEAMS[TournamentOppenentTeamIndex], 36, Color.white, TextAnchor.MiddleCenter);
-        gui.DrawTexture(632f, 228f, 150f, 181f, (IMAGE_TYPE)(837 + TournamentOppenentTeamIndex));
+        gui.DrawTexture(632f, 228f, 150f, 181f, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + TournamentOppenentTeamIndex);
 
         if (playerTournamentRoundIndex < 3) {
             if (gui.Button(19f, 572f, 96f, 68f, IMAGE_TYPE.BTN_BACK_ARROW_NORMAL, IMAGE_TYPE.BTN_BACK_ARROW_ACTIVE) || gui.isBackKeyPressed) {

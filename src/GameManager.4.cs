@@ -242,7 +242,7 @@ public partial class GameManager : MonoBehaviour
             if (battingScoreBoard)
             {
                 gui.DrawTexture(0f, 0f, 960f, 640f, IMAGE_TYPE.NEW_TEX_SELECTBATSMAN_SCREEN_BG);
-                gui.DrawTexture(60f, 42f, 110f, 135f, (IMAGE_TYPE)(837 + TeamIndexForBattingTeam));
+                gui.DrawTexture(60f, 42f, 110f, 135f, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + TeamIndexForBattingTeam);
                 gui.Label(199f, 87f, 358f, 34f, "" + TEAMS[TeamIndexForBattingTeam], 34, Color.white, TextAnchor.MiddleLeft);
                 for (int i = 0; i < 11; i++)
                 {
@@ -285,7 +285,7 @@ public partial class GameManager : MonoBehaviour
 
                 gui.DrawTexture(121f, 72f, 800f, 103f, IMAGE_TYPE.NEW_TEX_SELECTBOWLER_SCREEN_BG1);
                 gui.DrawTexture(120f, 520f, 756f, 36f, IMAGE_TYPE.NEW_TEX_SELECTBOWLER_SCREEN_BG2);
-                gui.DrawTexture(60f, 42f, 110f, 135f, (IMAGE_TYPE)(837 + TeamIndexForBowlingTeam));
+                gui.DrawTexture(60f, 42f, 110f, 135f, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + TeamIndexForBowlingTeam);
                 gui.Label(199f, 87f, 358f, 34f, "" + TEAMS[TeamIndexForBowlingTeam], 34, Color.white, TextAnchor.MiddleLeft);
                 for (int i = 0; i < 11; i++)
                 {

@@ -196,7 +196,7 @@ public partial class GameManager : MonoBehaviour {
 					gui.Label(118f, 12 + (i*85f), 514f, 53f, " "+AchievementIconsDetail[i], 23);
 					gui.Label(115, 40+i*85, 534, 53, " "+AchievementIcons[i].Split('#')[0], 24, Color.yellow);
 					
-					gui.DrawTexture (15,15+i*85f,98f,56f, (IMAGE_TYPE)(892 + i)); 
+					gui.DrawTexture (15,15+i*85f,98f,56f, IMAGE_TYPE.TEX_ACHIEVE_ICON_1 + i); 
 					
 					//Lock or Unlock
 					if(PlayerPrefs.GetInt(AchievementIcons[i]) == 0) {
@@ -231,7 +231,7 @@ public partial class GameManager : MonoBehaviour {
 					gui.Label(118f, 12 + (count2*85f), Pos_Size.x, 53f, " "+AchievementIconsDetail[i], 23);
 					gui.Label(115, 40+count2*85, Pos_Size.y, 53, " "+AchievementIcons[i], 24, Color.yellow);
 					
-					gui.DrawTexture (15,15+count2*85,98f,56f, (IMAGE_TYPE)(892 + i)); 
+					gui.DrawTexture (15,15+count2*85,98f,56f, IMAGE_TYPE.TEX_ACHIEVE_ICON_1 + i); 
 					
 					//Lock or Unlock
 					if(PlayerPrefs.GetInt(AchievementIcons[i]) == 0) {

@@ -193,7 +193,7 @@ public partial class GameManager : MonoBehaviour {
 				selectBowler = false;
 			}
 			
-				gui.DrawTexture (60,42 , 110, 135, (IMAGE_TYPE)(837 + playerTeamIndex));
+				gui.DrawTexture (60,42 , 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + playerTeamIndex);
 				gui.Label (165, 86, 360, 34, "" + TEAMS [playerTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
 				int Count = 0;
 
@@ -294,7 +294,7 @@ public partial class GameManager : MonoBehaviour {
 				GameStates.SetCurrent_State_TO (GAME_STATE.INGAME);
 				InGamecontroller.SharedInstance.setCurrentInGameStateTo (INGAME_STATES.SHOW_PITCH);
 			}
-				gui.DrawTexture (60,42 , 110, 135, (IMAGE_TYPE)(837 + opponentTeamIndex));
+				gui.DrawTexture (60,42 , 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + opponentTeamIndex);
 				gui.Label (165, 86, 360, 34, "" + TEAMS [ opponentTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
 				int Count = 0;				
 

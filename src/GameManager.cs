@@ -120,78 +120,78 @@ public partial class GameManager : MonoBehaviour
         {
             case 0:
                 {
-                    Total_Coins = Total_Coins - (int)500f;
+                    Total_Coins = Total_Coins - 500;
                 }
                 break;
             case 1:
                 {
-                    Total_Coins = Total_Coins - (int)500f;
+                    Total_Coins = Total_Coins - 500;
                 }
                 break;
             case 2:
                 {
-                    Total_Coins = Total_Coins - (int)500f;
+                    Total_Coins = Total_Coins - 500;
                 }
                 break;
             case 3:
                 {
-                    Total_Coins = Total_Coins - (int)1000f;
+                    Total_Coins = Total_Coins - 1000;
                 }
                 break;
             case 4:
                 {
-                    Total_Coins = Total_Coins - (int)1000f;
+                    Total_Coins = Total_Coins - 1000;
                    
                 }
                 break;
             case 5:
                 {
-                    Total_Coins = Total_Coins - (int)1000f;
+                    Total_Coins = Total_Coins - 1000;
                 }
                 break;
             case 6:
                 {
-                    Total_Coins = Total_Coins - (int)1000f;
+                    Total_Coins = Total_Coins - 1000;
                 }
                 break;
             case 7:
                 {
-                    Total_Coins = Total_Coins - (int)1000f;
+                    Total_Coins = Total_Coins - 1000;
                 }
                 break;
             case 8:
                 {
-                    Total_Coins = Total_Coins - (int)1000f;
+                    Total_Coins = Total_Coins - 1000;
                 }
                 break;
             case 9:
                 {
-                    Total_Coins = Total_Coins - (int)2500f;
+                    Total_Coins = Total_Coins - 2500;
                 }
                 break;
             case 10:
                 {
-                    Total_Coins = Total_Coins - (int)2500f;
+                    Total_Coins = Total_Coins - 2500;
                 }
                 break;
             case 11:
                 {
-                    Total_Coins = Total_Coins - (int)2500f;
+                    Total_Coins = Total_Coins - 2500;
                 }
                 break;
             case 12:
                 {
-                    Total_Coins = Total_Coins - (int)2500f;
+                    Total_Coins = Total_Coins - 2500;
                 }
                 break;
             case 13:
                 {
-                    Total_Coins = Total_Coins - (int)2500f;
+                    Total_Coins = Total_Coins - 2500;
                 }
                 break;
             case 14:
                 {
-                    Total_Coins = Total_Coins - (int)2500f;
+                    Total_Coins = Total_Coins - 2500;
                 }
                 break;
         }

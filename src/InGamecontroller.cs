@@ -8,11 +8,11 @@ public partial class InGamecontroller : MonoBehaviour {
 	
 	private void setTeamTextures () {	
 		Init();
-		playerMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Team/"+GameManager.SharedInstance.TEAMS[(int)GameManager.SharedInstance.playerTeamIndex]) as Texture2D;
-		playerPropsMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Props/"+GameManager.SharedInstance.TEAMS[(int)GameManager.SharedInstance.playerTeamIndex]) as Texture2D;	
+		playerMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Team/"+GameManager.SharedInstance.TEAMS[GameManager.SharedInstance.playerTeamIndex]) as Texture2D;
+		playerPropsMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Props/"+GameManager.SharedInstance.TEAMS[GameManager.SharedInstance.playerTeamIndex]) as Texture2D;	
 		PlayerhelmetPropsMaterial.mainTexture = playerPropsMaterial.mainTexture;
-		opponentMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Team/"+GameManager.SharedInstance.TEAMS[(int)GameManager.SharedInstance.opponentTeamIndex]) as Texture2D;
-		opponentPropsMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Props/"+GameManager.SharedInstance.TEAMS[(int)GameManager.SharedInstance.opponentTeamIndex]) as Texture2D;
+		opponentMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Team/"+GameManager.SharedInstance.TEAMS[GameManager.SharedInstance.opponentTeamIndex]) as Texture2D;
+		opponentPropsMaterial.mainTexture = Resources.Load("TEXTURES/CricketTeamTextures/Props/"+GameManager.SharedInstance.TEAMS[GameManager.SharedInstance.opponentTeamIndex]) as Texture2D;
 		OpponenthelmatePropsmaterial.mainTexture = opponentPropsMaterial.mainTexture;
 		
 		//while Fielding the Player opposite team
