@@ -50,7 +50,7 @@ public partial class GameManager : MonoBehaviour
 			for (int i = 0; i < 3; i++)
 			{
 				gui.DrawTexture(147, 204 + 76 * i, 667, 76, IMAGE_TYPE.TEX_STORE_DESCRIPTION_STRIP);
-				gui.DrawTexture(158, 208 + 80 * i, 80, 55, IMAGE_TYPE.TEX_STORE_BALL + i);//169
+				gui.DrawTexture(158, 208 + 80 * i, 80, 55, IMAGE_TYPE.TEX_STORE_ICON_1 + i);
 
 
 				gui.Label(275, 205 + 76 * i, 650, 30, "" + StoreProductDetails[i], 19, Color.white, TextAnchor.MiddleLeft);
@@ -127,7 +127,7 @@ public partial class GameManager : MonoBehaviour
 			for (int i = 4, j = 0; i < 7; i++, j++)
 			{
 				gui.DrawTexture(147, 204 + 76 * j, 667, 76, IMAGE_TYPE.TEX_STORE_DESCRIPTION_STRIP);
-				gui.DrawTexture(158, 208 + 80 * j, 80, 55, IMAGE_TYPE.TEX_STORE_BOWL + j);//173
+				gui.DrawTexture(158, 208 + 80 * j, 80, 55, IMAGE_TYPE.TEX_STORE_ICON_5 + j);
 
 
 				gui.Label(275, 205 + 76 * j, 650, 30, "" + StoreProductDetails[i], 19, Color.white, TextAnchor.MiddleLeft);
@@ -344,7 +344,7 @@ public partial class GameManager : MonoBehaviour
 			for (int i = 0; i < 3; i++)
 			{
 				gui.DrawTexture(147, 204 + 76 * i, 667, 76, IMAGE_TYPE.TEX_STORE_DESCRIPTION_STRIP);
-				gui.DrawTexture(158, 208 + 80 * i, 80, 55, IMAGE_TYPE.TEX_STORE_BALL + i);//169
+				gui.DrawTexture(158, 208 + 80 * i, 80, 55, IMAGE_TYPE.TEX_STORE_ICON_1 + i);
 
 
 				gui.Label(275, 205 + 76 * i, 650, 30, "" + StoreProductDetails[i], 19, Color.white, TextAnchor.MiddleLeft);
@@ -421,7 +421,7 @@ public partial class GameManager : MonoBehaviour
 			for (int i = 4, j = 0; i < 7; i++, j++)
 			{
 				gui.DrawTexture(147, 204 + 76 * j, 667, 76, IMAGE_TYPE.TEX_STORE_DESCRIPTION_STRIP);
-				gui.DrawTexture(158, 208 + 80 * j, 80, 55, IMAGE_TYPE.TEX_STORE_BOWL + j);//173
+				gui.DrawTexture(158, 208 + 80 * j, 80, 55, IMAGE_TYPE.TEX_STORE_ICON_5 + j);
 
 
 				gui.Label(275, 205 + 76 * j, 650, 30, "" + StoreProductDetails[i], 19, Color.white, TextAnchor.MiddleLeft);

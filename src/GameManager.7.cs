@@ -259,7 +259,7 @@ public partial class GameManager : MonoBehaviour
         if (PlayerPrefs.GetInt(DataPrefix + "isPlayerBatting") == 0)
         {
             gui.DrawTexture(298, 21, 363, 70, IMAGE_TYPE.NEW_TEX_BATSMAN_SELECT_TEXT_Opp);
-            gui.DrawTexture(60, 52, 110, 135, (IMAGE_TYPE)(IMAGE_TYPE.TEAM_GL + opponentTeamIndex));
+            gui.DrawTexture(60, 52, 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + opponentTeamIndex);
             gui.Label(165, 86, 360, 34, "" + TEAMS[opponentTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
             if (selectBatsman)
             {
@@ -358,7 +358,7 @@ public partial class GameManager : MonoBehaviour
                 Player_Available = null;
             }
 
-            gui.DrawTexture(60, 52, 110, 135, (IMAGE_TYPE)(IMAGE_TYPE.TEAM_GL + playerTeamIndex));
+            gui.DrawTexture(60, 52, 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + playerTeamIndex);
             gui.Label(165, 86, 360, 34, "" + TEAMS[playerTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
 
             for (int n = 0; n < PlayerTeam.Count; n++)

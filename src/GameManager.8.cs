@@ -14,7 +14,7 @@ public partial class GameManager : MonoBehaviour {
 
             gui.DrawTexture (32, 86, 897, 53, IMAGE_TYPE.TEX_SCOREBOARD_TOP_BAR_PURPLE_STRIP);
 
-            gui.DrawTexture (60, 52, 110, 135, (IMAGE_TYPE)(opponentTeamIndex + 837));
+            gui.DrawTexture (60, 52, 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + opponentTeamIndex);
             gui.Label (165, 91, 360, 34, "" + TEAMS [opponentTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
             gui.DrawTexture (128, 144, 740, 32, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_YELLOW_STRIP);
             gui.DrawTexture (172, 150, 669, 18, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_TITLE);
@@ -60,7 +60,7 @@ public partial class GameManager : MonoBehaviour {
 				}
             gui.DrawTexture (32, 86, 897, 53, IMAGE_TYPE.TEX_SCOREBOARD_TOP_BAR_PURPLE_STRIP);
 
-            gui.DrawTexture (60, 52, 110, 135, (IMAGE_TYPE)(playerTeamIndex+837));
+            gui.DrawTexture (60, 52, 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + playerTeamIndex);
             gui.Label (165, 91, 360, 34, "" + TEAMS [playerTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
             gui.DrawTexture (128, 144, 740, 32, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_YELLOW_STRIP);
             gui.DrawTexture (172, 150, 669, 18, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_TITLE);

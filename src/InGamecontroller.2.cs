@@ -411,7 +411,7 @@ public partial class InGamecontroller : MonoBehaviour
 			for (int i =0,convertiterValue=Store.SharedInstance.StoreBattingUnLockList.Count;i<convertiterValue;i++) {
 				int k = (int)Store.SharedInstance.StoreBattingUnLockList[i]*2;
 				if (gui.Button(895- i*55 +5 , 96, 55, 55, IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k, 
-				               (IMAGE_TYPE)(!isSelectPowerUp? 477 + k:478 + k), false) && isSelectPowerUp) 
+				               (!isSelectPowerUp? IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k:IMAGE_TYPE.BTN_SPRING_BAT_ACTIVE + k), false) && isSelectPowerUp) 
 				{
 					isSelectPowerUp = false;
 					enableStorePower (Store.SharedInstance.StoreBattingUnLockList [i]);
@@ -442,7 +442,7 @@ public partial class InGamecontroller : MonoBehaviour
 			for (int i =0,convertiterValue=Store.SharedInstance.StoreBowlingUnLockList.Count;i<convertiterValue;i++) {
 				int k = (int)Store.SharedInstance.StoreBowlingUnLockList[i]*2;
 				if (gui.Button(895- i*55 +5 , 96, 55, 55, IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k, 
-				               (IMAGE_TYPE)(!isSelectPowerUp? 477 + k:478 + k), false) && isSelectPowerUp) 
+				               (!isSelectPowerUp? IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k:IMAGE_TYPE.BTN_SPRING_BAT_ACTIVE + k), false) && isSelectPowerUp) 
 				{
 					isSelectPowerUp = false;
 					enableStorePower (Store.SharedInstance.StoreBowlingUnLockList [i]);

@@ -83,7 +83,7 @@ public partial class InGamecontroller : MonoBehaviour
 			gui.DrawTexture(86,128,788,367,IMAGE_TYPE.NEW_TEX_POPUP_COMMON_BG);
 
 			gui.DrawTexture(340,39, 310, 75, IMAGE_TYPE.NEW_TEX_TARGET_TEXT);
-			gui.DrawTexture( 153, 185, 197, 254, (IMAGE_TYPE)IMAGE_TYPE.NEW_TEX_TEAM_BAT_A_ICON + ((PlayerPrefs.GetInt( DataPrefix + "isPlayerBatting" ) == 1) ? GameManager.SharedInstance.playerTeamIndex : GameManager.SharedInstance.opponentTeamIndex ));
+			gui.DrawTexture( 153, 185, 197, 254, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + ((PlayerPrefs.GetInt( DataPrefix + "isPlayerBatting" ) == 1) ? GameManager.SharedInstance.playerTeamIndex : GameManager.SharedInstance.opponentTeamIndex ));
 
 			if( (PlayerPrefs.GetInt( DataPrefix + "isPlayerBatting" ) == 1) )
 			{

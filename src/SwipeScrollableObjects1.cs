@@ -131,8 +131,8 @@ public class SwipeScrollableObjects1 : MonoBehaviour
             }
             if (GameManager.SharedInstance.isShowQuickChallengesScreen)
             {
-                gui.DrawTexture(276 + (30 * (minXPos + i * (xDist * swipeSmoothFactor) - swipeCtrl.smoothValue * swipeSmoothFactor * xDist)), 449, 210, 32, (IMAGE_TYPE)(927 + i));
-                gui.DrawTexture(290 + (30 * (minXPos + i * (xDist * swipeSmoothFactor) - swipeCtrl.smoothValue * swipeSmoothFactor * xDist)), 224, 182, 211, (IMAGE_TYPE)(922 + i));
+                gui.DrawTexture(276 + (30 * (minXPos + i * (xDist * swipeSmoothFactor) - swipeCtrl.smoothValue * swipeSmoothFactor * xDist)), 449, 210, 32, IMAGE_TYPE.TEX_CHALLENGE_SUBCHALLENGE_POPUP_TITLE_1 + i);
+                gui.DrawTexture(290 + (30 * (minXPos + i * (xDist * swipeSmoothFactor) - swipeCtrl.smoothValue * swipeSmoothFactor * xDist)), 224, 182, 211, IMAGE_TYPE.TEX_CHALLENGE_TROPHY_1 + i);
             }
         }
 

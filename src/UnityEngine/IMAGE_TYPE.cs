@@ -1058,10 +1058,6 @@ namespace UnityEngine
         SHOW_VIDEO_NORMAL,
         SHOW_VIDEO_ACTIVE,
         MAX,
-        TEAM_GL = NEW_FLAG_INDIA_163x162,
-        NEW_TEX_TEAM_BAT_A_ICON = NEW_FLAG_INDIA_163x162,
-        TEX_STORE_BALL = TEX_STORE_ICON_1,
-        TEX_STORE_BOWL = TEX_STORE_ICON_5,
        
     };
 }
