@@ -29,8 +29,7 @@ public partial class GameManager : MonoBehaviour
 					GameObject.Find("SubChallanges1").transform.GetChild(0).gameObject.SetActive(true);
 					if (SwipeScrollableObjects2.currentSelectedOption < 5)
 					{
-						int currentSelectedOption = SwipeScrollableObjects2.currentSelectedOption;
-						SwipeScrollableObjects2.currentSelectedOption = currentSelectedOption + 1;
+						SwipeScrollableObjects2.currentSelectedOption++;
 					}
 					this.isShowSubChallengesScreen_1 = true;
 					break;
@@ -40,8 +39,7 @@ public partial class GameManager : MonoBehaviour
 					GameObject.Find("SubChallanges2").transform.GetChild(0).gameObject.SetActive(true);
 					if (SwipeScrollableObjects3.currentSelectedOption < 5)
 					{
-						int currentSelectedOption = SwipeScrollableObjects3.currentSelectedOption;
-						SwipeScrollableObjects3.currentSelectedOption = currentSelectedOption + 1;
+						SwipeScrollableObjects3.currentSelectedOption++;
 					}
 					this.isShowSubChallengesScreen_2 = true;
 					break;
@@ -51,8 +49,7 @@ public partial class GameManager : MonoBehaviour
 					GameObject.Find("SubChallanges3").transform.GetChild(0).gameObject.SetActive(true);
 					if (SwipeScrollableObjects4.currentSelectedOption < 5)
 					{
-						int currentSelectedOption = SwipeScrollableObjects4.currentSelectedOption;
-						SwipeScrollableObjects4.currentSelectedOption = currentSelectedOption + 1;
+						SwipeScrollableObjects4.currentSelectedOption++;
 					}
 					this.isShowSubChallengesScreen_3 = true;
 					break;
@@ -62,8 +59,7 @@ public partial class GameManager : MonoBehaviour
 					GameObject.Find("SubChallanges4").transform.GetChild(0).gameObject.SetActive(true);
 					if (SwipeScrollableObjects5.currentSelectedOption < 5)
 					{
-						int currentSelectedOption = SwipeScrollableObjects5.currentSelectedOption;
-						SwipeScrollableObjects5.currentSelectedOption = currentSelectedOption + 1;
+						SwipeScrollableObjects5.currentSelectedOption++;
 					}
 					this.isShowSubChallengesScreen_4 = true;
 					break;
@@ -307,56 +303,20 @@ public partial class GameManager : MonoBehaviour
 			{
 				if (this.isPlayerBatting)
 				{
-					this.faceBookPostMsg = string.Concat(new object[]
-					{
-						"I am playing  and  I won by playing ",
-						this.Teams_lowerCase[this.playerTeamIndex],
-						" team and defeated ",
-						this.Teams_lowerCase[this.opponentTeamIndex],
-						" by ",
-						10 - this.WicketCount,
-						" wickets."
-					});
+					this.faceBookPostMsg = "I am playing  and  I won by playing " + this.Teams_lowerCase[this.playerTeamIndex] + " team and defeated " + this.Teams_lowerCase[this.opponentTeamIndex] + " by " + (10 - this.WicketCount) + " wickets.";
 				}
 				else
 				{
-					this.faceBookPostMsg = string.Concat(new object[]
-					{
-						"I am playing  and I won by playing ",
-						this.Teams_lowerCase[this.playerTeamIndex],
-						" team and defeated ",
-						this.Teams_lowerCase[this.opponentTeamIndex],
-						" by ",
-						this.TargetRuns - this.CurrentMatchRuns,
-						" runs."
-					});
+					this.faceBookPostMsg = "I am playing  and I won by playing " + this.Teams_lowerCase[this.playerTeamIndex] + " team and defeated " + this.Teams_lowerCase[this.opponentTeamIndex] + " by " + (this.TargetRuns - this.CurrentMatchRuns) + " runs.";
 				}
 			}
 			else if (!this.isPlayerBatting)
 			{
-				this.faceBookPostMsg = string.Concat(new object[]
-				{
-					"I am playing  and I lost by playing ",
-					this.Teams_lowerCase[this.playerTeamIndex],
-					" team and  ",
-					this.Teams_lowerCase[this.opponentTeamIndex],
-					" Won by ",
-					10 - this.WicketCount,
-					" wickets."
-				});
+				this.faceBookPostMsg = "I am playing  and I lost by playing " + this.Teams_lowerCase[this.playerTeamIndex] + " team and  " + this.Teams_lowerCase[this.opponentTeamIndex] + " Won by " + (10 - this.WicketCount) + " wickets.";
 			}
 			else
 			{
-				this.faceBookPostMsg = string.Concat(new object[]
-				{
-					"I am playing  and I lost by playing ",
-					this.Teams_lowerCase[this.playerTeamIndex],
-					" team and  ",
-					this.Teams_lowerCase[this.opponentTeamIndex],
-					" Won by ",
-					this.TargetRuns - this.CurrentMatchRuns,
-					" runs."
-				});
+				this.faceBookPostMsg = "I am playing  and I lost by playing " + this.Teams_lowerCase[this.playerTeamIndex] + " team and  " + this.Teams_lowerCase[this.opponentTeamIndex] + " Won by " + (this.TargetRuns - this.CurrentMatchRuns) + " runs.";
 			}
 		}
 		else if (this.isPlayingTournament && !this.isMatchDraw)
@@ -365,56 +325,20 @@ public partial class GameManager : MonoBehaviour
 			{
 				if (this.isPlayerBatting)
 				{
-					this.faceBookPostMsg = string.Concat(new object[]
-					{
-						"I am playing  and I won by playing ",
-						this.Teams_lowerCase[this.TournamentplayerTeamIndex],
-						" team and defeated ",
-						this.Teams_lowerCase[this.TournamentOppenentTeamIndex],
-						" by ",
-						10 - this.WicketCount,
-						" wickets."
-					});
+					this.faceBookPostMsg = "I am playing  and I won by playing " + this.Teams_lowerCase[this.TournamentplayerTeamIndex] + " team and defeated " + this.Teams_lowerCase[this.TournamentOppenentTeamIndex] + " by " + (10 - this.WicketCount) + " wickets.";
 				}
 				else
 				{
-					this.faceBookPostMsg = string.Concat(new object[]
-					{
-						"I am playing  and I won by playing ",
-						this.Teams_lowerCase[this.TournamentplayerTeamIndex],
-						" team and defeated ",
-						this.Teams_lowerCase[this.TournamentOppenentTeamIndex],
-						" by ",
-						this.TargetRuns - this.CurrentMatchRuns,
-						" runs."
-					});
+					this.faceBookPostMsg = "I am playing  and I won by playing " + this.Teams_lowerCase[this.TournamentplayerTeamIndex] + " team and defeated " + this.Teams_lowerCase[this.TournamentOppenentTeamIndex] + " by " + (this.TargetRuns - this.CurrentMatchRuns) + " runs.";
 				}
 			}
 			else if (!this.isPlayerBatting)
 			{
-				this.faceBookPostMsg = string.Concat(new object[]
-				{
-					"I am playing  and I lost by playing ",
-					this.Teams_lowerCase[this.TournamentplayerTeamIndex],
-					" team and  ",
-					this.Teams_lowerCase[this.TournamentOppenentTeamIndex],
-					" Won by ",
-					10 - this.WicketCount,
-					" wickets."
-				});
+				this.faceBookPostMsg = "I am playing  and I lost by playing " + this.Teams_lowerCase[this.TournamentplayerTeamIndex] + " team and  " + this.Teams_lowerCase[this.TournamentOppenentTeamIndex] + " Won by " + (10 - this.WicketCount) + " wickets.";
 			}
 			else
 			{
-				this.faceBookPostMsg = string.Concat(new object[]
-				{
-					"I am playing  and I lost by playing ",
-					this.Teams_lowerCase[this.TournamentplayerTeamIndex],
-					" team and  ",
-					this.Teams_lowerCase[this.TournamentOppenentTeamIndex],
-					" Won by ",
-					this.TargetRuns - this.CurrentMatchRuns,
-					" runs."
-				});
+				this.faceBookPostMsg = "I am playing  and I lost by playing " + this.Teams_lowerCase[this.TournamentplayerTeamIndex] + " team and  " + this.Teams_lowerCase[this.TournamentOppenentTeamIndex] + " Won by " + (this.TargetRuns - this.CurrentMatchRuns) + " runs.";
 			}
 		}
 		if (!Application.isLoadingLevel && this.gui.Button(x, y, 162f, 79f, IMAGE_TYPE.BTN_OK_NORMAL, IMAGE_TYPE.BTN_OK_ACTIVE, false, null, string.Empty) && !this.TournamentLoseFlag && !this.store_popup_insufficient_coins)

@@ -135,7 +135,7 @@ public partial class GameManager : MonoBehaviour
 				obj.Name = temp[i];
 			
 				obj.BatsmanTypeLabel = batsManType[i];
-				obj.batsManType =(BATSMAN_TYPE) (obj.BatsmanTypeLabel.Equals("RH")?BATSMAN_TYPE.RIGHT_HAND:BATSMAN_TYPE.LEFT_HAND);
+				obj.batsManType = obj.BatsmanTypeLabel.Equals("RH")?BATSMAN_TYPE.RIGHT_HAND:BATSMAN_TYPE.LEFT_HAND;
 			
 				obj.BowlerBowlingTypeLabel = bowlerBowlingType[i];
 			
@@ -153,7 +153,7 @@ public partial class GameManager : MonoBehaviour
 				}
 			
 			
-				obj.BowlerHandType = (BOWLER_HAND_TYPE) (bowlerHandType[i].Equals("Right-Hand")?BOWLER_HAND_TYPE.RIGHT_HAND:BOWLER_HAND_TYPE.LEFT_HAND);
+				obj.BowlerHandType = bowlerHandType[i].Equals("Right-Hand")?BOWLER_HAND_TYPE.RIGHT_HAND:BOWLER_HAND_TYPE.LEFT_HAND;
 			
 				List.Add(obj);
 			}

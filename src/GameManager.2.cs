@@ -346,13 +346,13 @@ public partial class GameManager : MonoBehaviour
 		case 0:
 			Store.SharedInstance.StoreBattingUnLockList.Add(STORE.SPRING_BAT);
 			PlayerPrefs.SetInt( "SPRING BAT",1);
-			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("0"+string.Empty);
+			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("0");
 			Debug.LogError("Congratulations!You have been rewarded with SPRING BAT");
 			UnityAndroidExtras.instance.makeToast("Congratulations!You have been rewarded with SPRING BAT",2);
 			break;
 		case 1:
 			PlayerPrefs.SetInt("VAMPIRE BATSMAN",1);
-			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("1"+string.Empty);
+			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("1");
 			Store.SharedInstance.StoreBattingUnLockList.Add(STORE.VAMPIRE_BATSMAN);
 			Debug.LogError("Congratulations!You have been rewarded with VAMPIRE BATSMAN");
 			UnityAndroidExtras.instance.makeToast("Congratulations!You have been rewarded with VAMPIRE BATSMAN",2);
@@ -360,28 +360,28 @@ public partial class GameManager : MonoBehaviour
 		case 2:
 			Store.SharedInstance.StoreBattingUnLockList.Add(STORE.BAT_MAD_UMPIRE);
 			PlayerPrefs.SetInt("MAD UMPIRE",1);
-			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("2"+string.Empty);
+			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("2");
 			Debug.LogError("Congratulations!You have been rewarded with BAT_MAD_UMPIRE");
 			UnityAndroidExtras.instance.makeToast("Congratulations!You have been rewarded with MAD UMPIRE",2);
 			break;
 		case 3:
 			Store.SharedInstance.StoreBowlingUnLockList.Add(STORE.SPEED_BALL);
 			PlayerPrefs.SetInt( "SUPERFAST BALL",1);
-			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("3"+string.Empty);
+			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("3");
 			Debug.LogError("Congratulations!You have been rewarded with SPEED_BALL");
 			UnityAndroidExtras.instance.makeToast("Congratulations!You have been rewarded with SUPERFAST BALL",2);
 			break;
 		case 4:
 			Store.SharedInstance.StoreBowlingUnLockList.Add(STORE.FIRE_BALL);
 			PlayerPrefs.SetInt("FIRE BALL",1);
-			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("4"+string.Empty);
+			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("4");
 			Debug.LogError("Congratulations!You have been rewarded with FIRE_BALL");
 			UnityAndroidExtras.instance.makeToast("Congratulations!You have been rewarded with FIRE BALL",2);
 			break;
 		case 5:
 			Store.SharedInstance.StoreBowlingUnLockList.Add(STORE.BALL_MAD_UMPIRE);
 			PlayerPrefs.SetInt("BOWLER REVIEW",1);
-			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("5"+string.Empty);
+			GachaPowerUps.Instance.PowerUpPurchaseFromSomeWhere("5");
 			Debug.LogError("Congratulations!You have been rewarded with BALL_MAD_UMPIRE");
 			UnityAndroidExtras.instance.makeToast("Congratulations!You have been rewarded with BOWLER REVIEW",2);
 			break;	

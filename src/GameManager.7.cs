@@ -60,7 +60,7 @@ public partial class GameManager : MonoBehaviour
 
     public void CheckCoinsForQuickChallenges()
     {
-        if (PlayerPrefs.GetInt(Subchallenge_1_ChallengeNo[(int)SwipeScrollableObjects2.currentSelectedOption]) == 1)
+        if (PlayerPrefs.GetInt(Subchallenge_1_ChallengeNo[SwipeScrollableObjects2.currentSelectedOption]) == 1)
         {
             GameStates.SetCurrent_State_TO(GAME_STATE.QUICK_CHALLANGES_LOAD);
         }
@@ -85,7 +85,7 @@ public partial class GameManager : MonoBehaviour
         {
             if (!showppopupflag)
             {
-                if (PlayerPrefs.GetInt(SubChallengeOneIcons[(int)SwipeScrollableObjects2.currentSelectedOption]) == 1)
+                if (PlayerPrefs.GetInt(SubChallengeOneIcons[SwipeScrollableObjects2.currentSelectedOption]) == 1)
                 {
                     showppopupflag = true;
                 }
@@ -133,7 +133,7 @@ public partial class GameManager : MonoBehaviour
                 {
                     Total_Coins = Total_Coins - 1000;
 
-                    PlayerPrefs.SetInt(SubChallengeOneIcons[(int)SwipeScrollableObjects2.currentSelectedOption], 1);
+                    PlayerPrefs.SetInt(SubChallengeOneIcons[SwipeScrollableObjects2.currentSelectedOption], 1);
                     GameStates.SetCurrent_State_TO(GAME_STATE.QUICK_CHALLANGES_LOAD);
                 }
             }
@@ -146,7 +146,7 @@ public partial class GameManager : MonoBehaviour
                 else
                 {
                     Total_Coins = Total_Coins - 2000;
-                    PlayerPrefs.SetInt(SubChallengeOneIcons[(int)SwipeScrollableObjects2.currentSelectedOption], 1);
+                    PlayerPrefs.SetInt(SubChallengeOneIcons[SwipeScrollableObjects2.currentSelectedOption], 1);
                     GameStates.SetCurrent_State_TO(GAME_STATE.QUICK_CHALLANGES_LOAD);
                 }
             }
@@ -159,7 +159,7 @@ public partial class GameManager : MonoBehaviour
                 else
                 {
                     Total_Coins = Total_Coins - 5000;
-                    PlayerPrefs.SetInt(SubChallengeOneIcons[(int)SwipeScrollableObjects2.currentSelectedOption], 1);
+                    PlayerPrefs.SetInt(SubChallengeOneIcons[SwipeScrollableObjects2.currentSelectedOption], 1);
                     GameStates.SetCurrent_State_TO(GAME_STATE.QUICK_CHALLANGES_LOAD);
                 }
             }

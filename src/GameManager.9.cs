@@ -329,7 +329,6 @@ public partial class GameManager : MonoBehaviour
 			
 			
 		}
-			string s = string.Empty;
 			if(!isMatchDraw && !isPlayingTournament)
 			{
 				if(isPlayerTeamWin)

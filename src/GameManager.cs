@@ -420,7 +420,6 @@ public partial class GameManager : MonoBehaviour
 		float r=0;
 
         float firstValue = PlayerPrefs.GetInt("WaitingTime");
-        float res = firstValue;
 
         float minu = (System.DateTime.Now.Hour * 3600)+(System.DateTime.Now.Minute * 60) + System.DateTime.Now.Second;
         r = firstValue - minu;

@@ -62,7 +62,7 @@ public partial class InGamecontroller : MonoBehaviour
             gui.DrawTexture(555, 210, 110, 110, IMAGE_TYPE.TEX_THIRDUMPIRE_OUT);
 		}
 		
-		if (decisionWaitTime == 1) StartCoroutine( CallDelay_thirdUmpire( 2.0f ) );return;
+		if (decisionWaitTime == 1) StartCoroutine( CallDelay_thirdUmpire( 2.0f ) );
 	}
 	
 	private IEnumerator CallDelay_thirdUmpire( float waitTime ) 
@@ -352,9 +352,9 @@ public partial class InGamecontroller : MonoBehaviour
 
 			if (CurrentMatchRuns < 0) { CurrentMatchRuns = 0;}
 
-            gui.Label(162f, 575f, 238f, 65f, string.Concat(string.Empty, CurrentMatchRuns, "/", WicketCount), 22, Color.white);
+            gui.Label(162f, 575f, 238f, 65f, CurrentMatchRuns + "/" + WicketCount, 22, Color.white);
             gui.Label(30f, 602f, 238f, 65f, "Overs", 22, GameManager.SharedInstance.newPlayerFontColor);
-            gui.Label(158f, 602f, 238f, 65f, string.Concat(string.Empty, NoOfOversDone, ".", goodBallCnt), 22, GameManager.SharedInstance.newPlayerFontColor);
+            gui.Label(158f, 602f, 238f, 65f, NoOfOversDone + "." + goodBallCnt, 22, GameManager.SharedInstance.newPlayerFontColor);
 
             gui.BeginGroup(638, 50, 22, 27, string.Empty);
             gui.DrawTexture((-22 * GameManager.SharedInstance.BatNo), 0, 66, 27, IMAGE_TYPE.TEX_SPRITE_BAT);
@@ -415,7 +415,7 @@ public partial class InGamecontroller : MonoBehaviour
 				{
 					isSelectPowerUp = false;
 					enableStorePower (Store.SharedInstance.StoreBattingUnLockList [i]);
-					Debug.LogError(string.Concat(new string[] {"Batting "+ (STORE)Store.SharedInstance.StoreBattingUnLockList[i]}));
+					Debug.LogError("Batting "+ Store.SharedInstance.StoreBattingUnLockList[i]);
 					switch (Store.SharedInstance.StoreBattingUnLockList[i]) {
 						case STORE.SPRING_BAT:
 						GachaPowerUps.Instance.UsedPower = 0;
@@ -477,8 +477,8 @@ public partial class InGamecontroller : MonoBehaviour
 		case STORE.VAMPIRE_BATSMAN:
 			use_Power_VampireBatsMan = Store.SharedInstance.isUnLock(storeId);
 			
-			((Transform)Runner.SharedInstance.transform).GetComponent<Collider>().enabled= false;
-			((CharacterController)((Transform)Runner.SharedInstance.transform).GetComponent<CharacterController>()).enabled= false;
+			Runner.SharedInstance.transform.GetComponent<Collider>().enabled= false;
+			Runner.SharedInstance.transform.GetComponent<CharacterController>().enabled= false;
 			break;
 		case STORE.BAT_MAD_UMPIRE:
 			use_Power_BatMadUmpire = Store.SharedInstance.isUnLock(storeId);

@@ -157,7 +157,7 @@ public class SwipeControl
 		
 		if(BatsmanScript.SharedInstance.batsManType == BATSMAN_TYPE.LH_BATSMAN)
 		{
-			int index = Mathf.CeilToInt(((float)fAngle/shotAngleConstant));
+			int index = Mathf.CeilToInt((fAngle/shotAngleConstant));
 			return (BATSMAN_STATES)index;
 		}
 		else
