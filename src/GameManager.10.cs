@@ -131,8 +131,8 @@ public partial class GameManager : MonoBehaviour
 
 	private void Aftergamedecision()
 	{
-		float x = 0f;
-		float y = 0f;
+		float okButtonX = 0f;
+		float okButtonY = 0f;
 		this.stopAllCoroutine = true;
 		base.StopAllCoroutines();
 		if (this.isPlayerTeamWin && !this.isMatchDraw)
@@ -221,8 +221,8 @@ public partial class GameManager : MonoBehaviour
 			if (this.gui.Button(752f, 536f, 100f, 100f, IMAGE_TYPE.BTN_FB_NORMAL, IMAGE_TYPE.BTN_FB_ACTIVE, false, null, string.Empty) && !this.isFBShare && !this.isallowFbshare)
 			{
 			}
-			x = 574f;
-			y = 520f;
+			okButtonX = 574f;
+			okButtonY = 520f;
 			if (PlayerPrefs.GetInt("isLoginAsFacebookUser") == 1)
 			{
 				this.gui.Label(870f, 514f, 200f, 200f, "SHARE", 18, Color.white, TextAnchor.UpperLeft, IMAGE_TYPE.MAX);
@@ -237,8 +237,8 @@ public partial class GameManager : MonoBehaviour
 		{
 			this.gui.DrawTexture(506f, 2f, 471f, 37f, IMAGE_TYPE.TEX_STRIP_MAINMENU_POWERUP, false);
 			this.gui.DrawTexture(0f, 0f, 960f, 640f, IMAGE_TYPE.TEX_LOSE, false);
-			x = 418f;
-			y = 540f;
+			okButtonX = 418f;
+			okButtonY = 540f;
 			this.count += this.getCoinCounter(this.Total_Coins);
 			this.gui.Label(700f, -2f, 250f, 50f, string.Empty + ((this.count >= this.Total_Coins) ? this.Total_Coins : this.count), 20, Color.white, TextAnchor.MiddleCenter, IMAGE_TYPE.MAX);
 			this.gui.Label(562f, 9f, 250f, 50f, string.Empty + SharedInstance.Total_Runs, 20, Color.white, TextAnchor.UpperLeft, IMAGE_TYPE.MAX);
@@ -250,8 +250,8 @@ public partial class GameManager : MonoBehaviour
 			this.gui.DrawTexture(0f, 0f, 960f, 640f, IMAGE_TYPE.TEX_COMMON_BG, false);
 			this.gui.DrawTexture(0f, 0f, 960f, 90f, IMAGE_TYPE.TEX_EFFECT_COMMON_BG, false);
 			this.gui.DrawTexture(180f, 0f, 580f, 90f, IMAGE_TYPE.TEX_MATCH_TIE, false);
-			x = 408f;
-			y = 450f;
+			okButtonX = 408f;
+			okButtonY = 450f;
 		}
 		if (!this.isMatchDraw && !this.isPlayingTournament)
 		{
@@ -341,7 +341,7 @@ public partial class GameManager : MonoBehaviour
 				this.faceBookPostMsg = "I am playing  and I lost by playing " + this.Teams_lowerCase[this.TournamentplayerTeamIndex] + " team and  " + this.Teams_lowerCase[this.TournamentOppenentTeamIndex] + " Won by " + (this.TargetRuns - this.CurrentMatchRuns) + " runs.";
 			}
 		}
-		if (!Application.isLoadingLevel && this.gui.Button(x, y, 162f, 79f, IMAGE_TYPE.BTN_OK_NORMAL, IMAGE_TYPE.BTN_OK_ACTIVE, false, null, string.Empty) && !this.TournamentLoseFlag && !this.store_popup_insufficient_coins)
+		if (!Application.isLoadingLevel && this.gui.Button(okButtonX, okButtonY, 162f, 79f, IMAGE_TYPE.BTN_OK_NORMAL, IMAGE_TYPE.BTN_OK_ACTIVE, false, null, string.Empty) && !this.TournamentLoseFlag && !this.store_popup_insufficient_coins)
 		{
 			PlayerPrefs.SetInt(this.DataPrefix + "CoinsAdded", 0);
 			PlayerPrefs.SetInt(this.DataPrefix + "isShowGameSaveDataPopup", 0);
@@ -472,18 +472,18 @@ public partial class GameManager : MonoBehaviour
 	{
 		if (this.m_MatchResultEvent)
 		{
-			string arg = string.Empty;
+			string playMode = string.Empty;
 			if (this.isBattingOnly)
 			{
-				arg = "Batting_only";
+				playMode = "Batting_only";
 			}
 			else if (this.isBowlingOnly)
 			{
-				arg = "Bowling_Only";
+				playMode = "Bowling_Only";
 			}
 			else if (this.isBattingBowling)
 			{
-				arg = "Bat_n_Bowl";
+				playMode = "Bat_n_Bowl";
 			}
 			int[] coins = new int[]
 			{
@@ -497,39 +497,31 @@ public partial class GameManager : MonoBehaviour
 				450,
 				500
 			};
-			int num = 0;
+			int winCoins = 0;
 			if (InGamecontroller.SharedInstance.RunRate <= 5f)
 			{
-				num = coins[PlayerPrefs.GetInt("DifficultyIndex") * 3];
+				winCoins = coins[PlayerPrefs.GetInt("DifficultyIndex") * 3];
 			}
 			else if (InGamecontroller.SharedInstance.RunRate > 5f && InGamecontroller.SharedInstance.RunRate <= 10f)
 			{
-				num = coins[PlayerPrefs.GetInt("DifficultyIndex") * 3 + 1];
+				winCoins = coins[PlayerPrefs.GetInt("DifficultyIndex") * 3 + 1];
 			}
 			else if (InGamecontroller.SharedInstance.RunRate > 10f)
 			{
-				num = coins[PlayerPrefs.GetInt("DifficultyIndex") * 3 + 2];
+				winCoins = coins[PlayerPrefs.GetInt("DifficultyIndex") * 3 + 2];
 			}
-			string text;
-			if (win)
-			{
-				text = "Win";
-			}
-			else
-			{
-				text = "Lose";
-			}
+			string result = win ? "Win" : "Lose";
 			string eventType;
 			if (tournament)
 			{
 				eventType = "tournament";
 				if (win)
 				{
-					RGAnalyticsManager.SendEvent("Match_Result", eventType, "Bat_n_Bowl", string.Empty, this.TEAMS[this.TournamentplayerTeamIndex].ToString(), this.TEAMS[this.TournamentOppenentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], text, "source", "1", num.ToString(), this.TotalCoinsEarned.ToString());
+					RGAnalyticsManager.SendEvent("Match_Result", eventType, "Bat_n_Bowl", string.Empty, this.TEAMS[this.TournamentplayerTeamIndex].ToString(), this.TEAMS[this.TournamentOppenentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], result, "source", "1", winCoins.ToString(), this.TotalCoinsEarned.ToString());
 				}
 				else
 				{
-					RGAnalyticsManager.SendEvent("Match_Result", eventType, "Bat_n_Bowl", string.Empty, this.TEAMS[this.TournamentplayerTeamIndex].ToString(), this.TEAMS[this.TournamentOppenentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], text, string.Empty, string.Empty, string.Empty, string.Empty);
+					RGAnalyticsManager.SendEvent("Match_Result", eventType, "Bat_n_Bowl", string.Empty, this.TEAMS[this.TournamentplayerTeamIndex].ToString(), this.TEAMS[this.TournamentOppenentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], result, string.Empty, string.Empty, string.Empty, string.Empty);
 				}
 			}
 			else
@@ -537,11 +529,11 @@ public partial class GameManager : MonoBehaviour
 				eventType = "Quick_Match";
 				if (win)
 				{
-					RGAnalyticsManager.SendEvent("Match_Result", eventType, arg, PlayerPrefs.GetInt("TotalQuickMatch").ToString(), this.TEAMS[this.playerTeamIndex].ToString(), this.TEAMS[this.opponentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], text, "source", "1", num.ToString(), this.TotalCoinsEarned.ToString());
+					RGAnalyticsManager.SendEvent("Match_Result", eventType, playMode, PlayerPrefs.GetInt("TotalQuickMatch").ToString(), this.TEAMS[this.playerTeamIndex].ToString(), this.TEAMS[this.opponentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], result, "source", "1", winCoins.ToString(), this.TotalCoinsEarned.ToString());
 				}
 				else
 				{
-					RGAnalyticsManager.SendEvent("Match_Result", eventType, arg, PlayerPrefs.GetInt("TotalQuickMatch").ToString(), this.TEAMS[this.playerTeamIndex].ToString(), this.TEAMS[this.opponentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], text, string.Empty, string.Empty, string.Empty, string.Empty);
+					RGAnalyticsManager.SendEvent("Match_Result", eventType, playMode, PlayerPrefs.GetInt("TotalQuickMatch").ToString(), this.TEAMS[this.playerTeamIndex].ToString(), this.TEAMS[this.opponentTeamIndex].ToString(), this.Ground_indian[this.GroundIndex].ToString(), this.overs[this.OverIndex].ToString(), this.Difficulty[this.DifficultyIndex], result, string.Empty, string.Empty, string.Empty, string.Empty);
 				}
 			}
 		}

@@ -353,8 +353,8 @@ public partial class GameManager : MonoBehaviour {
     private void saveGroupTable() {
         for (int i = 0; i < 5; i++) {
             for (int j = 0; j < 4; j++) {
-                string gpPrefix = "GroupTable" + i + "" + j + "";
-                PlayerPrefs.SetInt(gpPrefix, GroupTable[i, j]);
+                string key = "GroupTable" + i + "" + j + "";
+                PlayerPrefs.SetInt(key, GroupTable[i, j]);
             }
         }
     }
@@ -362,8 +362,8 @@ public partial class GameManager : MonoBehaviour {
     private void getGroupTableData() {
         for (int i = 0; i < 5; i++) {
             for (int j = 0; j < 4; j++) {
-                string gpPrefix = "GroupTable" + i + "" + j + "";
-                GroupTable[i, j] = PlayerPrefs.GetInt(gpPrefix);
+                string key = "GroupTable" + i + "" + j + "";
+                GroupTable[i, j] = PlayerPrefs.GetInt(key);
             }
         }
     }

@@ -129,28 +129,28 @@ public partial class GameManager : MonoBehaviour {
 		GUI.Window(0, windowRect, DoWindow, "",GUIStyle.none);
 		if (Input.touchCount == 1 ) {
 			
-			Touch touch2 = Input.touches[0];
+			Touch touch = Input.touches[0];
 			
-			if (touch2.phase == TouchPhase.Began) {
-				selected = TouchToRowIndex (touch2.position);
+			if (touch.phase == TouchPhase.Began) {
+				selected = TouchToRowIndex (touch.position);
 				scrollVelocity = 0;
 			}
 			
-			if (touch2.phase == TouchPhase.Canceled) {
+			if (touch.phase == TouchPhase.Canceled) {
 				selected = - 1;
 			} 	
 			
-			if (touch2.phase == TouchPhase.Moved) {
-				if (touchZone.Contains (touch2.position)) {
+			if (touch.phase == TouchPhase.Moved) {
+				if (touchZone.Contains (touch.position)) {
 					selected = - 1;
-					scrollPosition.y += touch2.deltaPosition.y;
+					scrollPosition.y += touch.deltaPosition.y;
 				}
 			}
 			
-			if (touch2.phase == TouchPhase.Ended) {
+			if (touch.phase == TouchPhase.Ended) {
 				if (selected <= -1) {
-					if (Mathf.Abs(touch2.deltaPosition.y) >= 10) {
-						scrollVelocity = (int) (touch2.deltaPosition.y / touch2.deltaTime);
+					if (Mathf.Abs(touch.deltaPosition.y) >= 10) {
+						scrollVelocity = (int) (touch.deltaPosition.y / touch.deltaTime);
 					}
 					timeTouchPhaseEnded = Time.time;
 				}
@@ -218,30 +218,30 @@ public partial class GameManager : MonoBehaviour {
 			Rect viewRect = new Rect(0, 0, 80, (350 + numRows * 60));
 			GUI.skin.verticalScrollbar.fixedWidth = 60f;
 			scrollPosition = GUI.BeginScrollView(listRect, scrollPosition, viewRect, false, false);
-			int count2 = 0;
+			int row = 0;
 			for (int i = 13; i < 26; ++i) {
 				// Make a rect for this row and see if it's on-screen
-				Rect rowRect = new Rect(0,count2*82,514f,53f);
+				Rect rowRect = new Rect(0,row*82,514f,53f);
 				if (rowRect.yMax >= scrollPosition.y && rowRect.yMin <= scrollPosition.y + listRect.height)
 				{
 					// This row is on-screen so draw contents
-					gui.DrawTexture (0,count2*85,654,94, IMAGE_TYPE.NEW_TEX_ACHIEVEMENT_STRIP); 
+					gui.DrawTexture (0,row*85,654,94, IMAGE_TYPE.NEW_TEX_ACHIEVEMENT_STRIP); 
 					
 					//Label
-					gui.Label(118f, 12 + (count2*85f), Pos_Size.x, 53f, " "+AchievementIconsDetail[i], 23);
-					gui.Label(115, 40+count2*85, Pos_Size.y, 53, " "+AchievementIcons[i], 24, Color.yellow);
+					gui.Label(118f, 12 + (row*85f), Pos_Size.x, 53f, " "+AchievementIconsDetail[i], 23);
+					gui.Label(115, 40+row*85, Pos_Size.y, 53, " "+AchievementIcons[i], 24, Color.yellow);
 					
-					gui.DrawTexture (15,15+count2*85,98f,56f, IMAGE_TYPE.TEX_ACHIEVE_ICON_1 + i); 
+					gui.DrawTexture (15,15+row*85,98f,56f, IMAGE_TYPE.TEX_ACHIEVE_ICON_1 + i); 
 					
 					//Lock or Unlock
 					if(PlayerPrefs.GetInt(AchievementIcons[i]) == 0) {
-						gui.DrawTexture(560,28+count2*85,33,43, IMAGE_TYPE.NEW_TEX_LOCK); 
+						gui.DrawTexture(560,28+row*85,33,43, IMAGE_TYPE.NEW_TEX_LOCK); 
 					} else {
-						gui.DrawTexture(550,18+count2*85,51,51, IMAGE_TYPE.NEW_TEX_UNLOCK); 
+						gui.DrawTexture(550,18+row*85,51,51, IMAGE_TYPE.NEW_TEX_UNLOCK); 
 					}
 				}
 				
-				count2++;
+				row++;
 			}
 			
 			// Done
@@ -298,8 +298,8 @@ public partial class GameManager : MonoBehaviour {
 	
 	// Def window
 	void QuickChallengesWindow (int windowID) {
-		if (gameObject2 == null) {
-			gameObject2 = GameObject.Find ("QuickChallenges/BackGround/Objects");
+		if (quickChallengeObject == null) {
+			quickChallengeObject = GameObject.Find ("QuickChallenges/BackGround/Objects");
 		}
 		
 		QC_Total_Star = (PlayerPrefs.GetInt ("SC_First_StarCount1")
@@ -319,7 +319,7 @@ public partial class GameManager : MonoBehaviour {
 		               + PlayerPrefs.GetInt ("SC_First_StarCount15"));
 		
 		for (int i = 0; i <= 3; ++i) {
-			TextMesh title = (TextMesh)gameObject2.transform.GetChild(i).transform.Find("title").GetComponent(typeof(TextMesh));
+			TextMesh title = (TextMesh)quickChallengeObject.transform.GetChild(i).transform.Find("title").GetComponent(typeof(TextMesh));
 			title.text = QuickChallengeIconsDetail[i];
 		}
 	}
@@ -376,16 +376,16 @@ public partial class GameManager : MonoBehaviour {
 		}
 		
 		for (int i = 0; i < 5; i++) {
-			TextMesh text = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("ChallengeNo").GetComponent(typeof(TextMesh));
+			TextMesh challengeNoText = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("ChallengeNo").GetComponent(typeof(TextMesh));
 			
-			TextMesh text_1 = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("Obj1").GetComponent(typeof(TextMesh));
-			text_1.text = Subchallenge_1_Challenge_Obj_1[i];
+			TextMesh obj1Text = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("Obj1").GetComponent(typeof(TextMesh));
+			obj1Text.text = Subchallenge_1_Challenge_Obj_1[i];
 			
-			TextMesh text_2 = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("Obj2").GetComponent(typeof(TextMesh));
-			text_2.text = Subchallenge_1_Challenge_Obj_2[i];
+			TextMesh obj2Text = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("Obj2").GetComponent(typeof(TextMesh));
+			obj2Text.text = Subchallenge_1_Challenge_Obj_2[i];
 			
-			TextMesh text_3 = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("Obj3").GetComponent(typeof(TextMesh));
-			text_3.text = Subchallenge_1_Challenge_Obj_3[i];
+			TextMesh obj3Text = (TextMesh)subChallange1Object.transform.GetChild(i).transform.Find("Obj3").GetComponent(typeof(TextMesh));
+			obj3Text.text = Subchallenge_1_Challenge_Obj_3[i];
 
 		}
 		
@@ -444,17 +444,17 @@ public partial class GameManager : MonoBehaviour {
 		}
 		
 		for (int i = 0; i < 5; i++) {
-			TextMesh text = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("ChallengeNo").GetComponent(typeof(TextMesh));
-			text.text = Subchallenge_2_ChallengeNo[i];
+			TextMesh challengeNoText = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("ChallengeNo").GetComponent(typeof(TextMesh));
+			challengeNoText.text = Subchallenge_2_ChallengeNo[i];
 			
-			TextMesh text_1 = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("Obj1").GetComponent(typeof(TextMesh));
-			text_1.text = Subchallenge_2_Challenge_Obj_1[i];
+			TextMesh obj1Text = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("Obj1").GetComponent(typeof(TextMesh));
+			obj1Text.text = Subchallenge_2_Challenge_Obj_1[i];
 			
-			TextMesh text_2 = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("Obj2").GetComponent(typeof(TextMesh));
-			text_2.text = Subchallenge_2_Challenge_Obj_2[i];
+			TextMesh obj2Text = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("Obj2").GetComponent(typeof(TextMesh));
+			obj2Text.text = Subchallenge_2_Challenge_Obj_2[i];
 			
-			TextMesh text_3 = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("Obj3").GetComponent(typeof(TextMesh));
-			text_3.text = Subchallenge_2_Challenge_Obj_3[i];
+			TextMesh obj3Text = (TextMesh)subChallange2Object.transform.GetChild(i).transform.Find("Obj3").GetComponent(typeof(TextMesh));
+			obj3Text.text = Subchallenge_2_Challenge_Obj_3[i];
 			
 		}
 		
@@ -514,17 +514,17 @@ public partial class GameManager : MonoBehaviour {
 		}
 		
 		for (int i = 0; i < 5; i++) {
-			TextMesh text = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("ChallengeNo").GetComponent(typeof(TextMesh));
-			text.text = Subchallenge_3_ChallengeNo[i];
+			TextMesh challengeNoText = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("ChallengeNo").GetComponent(typeof(TextMesh));
+			challengeNoText.text = Subchallenge_3_ChallengeNo[i];
 			
-			TextMesh text_1 = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("Obj1").GetComponent(typeof(TextMesh));
-			text_1.text = Subchallenge_3_Challenge_Obj_1[i];
+			TextMesh obj1Text = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("Obj1").GetComponent(typeof(TextMesh));
+			obj1Text.text = Subchallenge_3_Challenge_Obj_1[i];
 			
-			TextMesh text_2 = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("Obj2").GetComponent(typeof(TextMesh));
-			text_2.text = Subchallenge_3_Challenge_Obj_2[i];
+			TextMesh obj2Text = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("Obj2").GetComponent(typeof(TextMesh));
+			obj2Text.text = Subchallenge_3_Challenge_Obj_2[i];
 			
-			TextMesh text_3 = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("Obj3").GetComponent(typeof(TextMesh));
-			text_3.text = Subchallenge_3_Challenge_Obj_3[i];
+			TextMesh obj3Text = (TextMesh)subChallange3Object.transform.GetChild(i).transform.Find("Obj3").GetComponent(typeof(TextMesh));
+			obj3Text.text = Subchallenge_3_Challenge_Obj_3[i];
 			
 		}
 		

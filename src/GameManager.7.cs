@@ -34,12 +34,12 @@ public partial class GameManager : MonoBehaviour
         if (SubChallenges_Unlock.SharedInstance.isUnLock(SUBCHALLENGE_FOUR.SUB_CHALLENGE_5))
             subChallange4Object.transform.GetChild(4).transform.Find("Lock").gameObject.SetActive(false);
     }
-    IEnumerator StopMultipleAction(string name)
+    IEnumerator StopMultipleAction(string objectName)
     {
         yield return new WaitForSeconds(0.2f);
-        GameObject.Find(name).transform.GetChild(0).gameObject.SetActive(false);
+        GameObject.Find(objectName).transform.GetChild(0).gameObject.SetActive(false);
         isShowQuickChallengesScreen = true;
-        switch (name)
+        switch (objectName)
         {
             case "SubChallanges1":
                 isShowSubChallengesScreen_1 = false;

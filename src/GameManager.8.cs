@@ -165,7 +165,7 @@ public partial class GameManager : MonoBehaviour {
 		if (PlayerPrefs.GetInt (DataPrefix + "isPlayerBatting") == 0) {
 			
 			if (selectBowler) {
-				ArrayList A1 = new ArrayList ();
+				ArrayList bowlers = new ArrayList ();
 				if (Player_Available == null)
 					Player_Available = new ArrayList ();
 				for (int i = 0; i < PlayerTeam.Count; i++) {
@@ -176,49 +176,49 @@ public partial class GameManager : MonoBehaviour {
 
 					if (PlayerTeam [i].BowlerBowlingType != BOWLER_TYPE.NONE) {
 					
-						A1.Add (PlayerTeam [i]);
+						bowlers.Add (PlayerTeam [i]);
 					}
 
 				}
-				BowlerIndex = A1.IndexOf((Player_Details)Player_Available [0]);
+				BowlerIndex = bowlers.IndexOf((Player_Details)Player_Available [0]);
 
 
 				Bowler_Selected_plate_y = y + BowlerIndex * 29;
 
-				BowlerIndex = ((Player_Details)A1 [BowlerIndex]).PlayerId;
+				BowlerIndex = ((Player_Details)bowlers [BowlerIndex]).PlayerId;
 				
 				Player_Available.Clear ();
 				Player_Available = null;
-				A1 = null;
+				bowlers = null;
 				selectBowler = false;
 			}
 			
 				gui.DrawTexture (60,42 , 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + playerTeamIndex);
 				gui.Label (165, 86, 360, 34, "" + TEAMS [playerTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
-				int Count = 0;
+				int row = 0;
 
 				for (int i=0; i<PlayerTeam.Count; i++){
 
 				if (PlayerTeam [i].BowlerBowlingType != BOWLER_TYPE.NONE && PlayerTeam [i].BowlerBowlingTypeLabel != "NO") {
-					gui.DrawTexture (126, y + 15 + 12 + Count * 31, 740, 32, IMAGE_TYPE.NEW_TEX_SELECT_BATBOWL_COMMON_BG_LINE);				
-					gui.Label (170, y + 20 + 14-3 + Count * 31-2-7, 311, 43, PlayerTeam [i].Name + "  (" + PlayerTeam [i].BowlerBowlingTypeLabel + ")", 23, Color.white);
-					gui.Label (514, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" + PlayerTeam [i].OverCount, 23, Color.white);
-					gui.Label (604, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" + PlayerTeam [i].Maidens, 23, Color.white);
-					gui.Label (693, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" +  PlayerTeam [i].BowlerRuns, 23, Color.white);
-					gui.Label (785, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" +PlayerTeam [i].Wickets, 23, Color.white);
+					gui.DrawTexture (126, y + 15 + 12 + row * 31, 740, 32, IMAGE_TYPE.NEW_TEX_SELECT_BATBOWL_COMMON_BG_LINE);				
+					gui.Label (170, y + 20 + 14-3 + row * 31-2-7, 311, 43, PlayerTeam [i].Name + "  (" + PlayerTeam [i].BowlerBowlingTypeLabel + ")", 23, Color.white);
+					gui.Label (514, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" + PlayerTeam [i].OverCount, 23, Color.white);
+					gui.Label (604, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" + PlayerTeam [i].Maidens, 23, Color.white);
+					gui.Label (693, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" +  PlayerTeam [i].BowlerRuns, 23, Color.white);
+					gui.Label (785, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" +PlayerTeam [i].Wickets, 23, Color.white);
 
 
-					if (!isbackkey && gui.Button (126, y + 15 + 12 + Count * 31, 740, 32, "", GUIStyle.none)
+					if (!isbackkey && gui.Button (126, y + 15 + 12 + row * 31, 740, 32, "", GUIStyle.none)
 						&& PlayerTeam [i].isBowlerAvailable && PlayerTeam [i].BowlerBowlingType != BOWLER_TYPE.NONE) {
-							Bowler_Selected_plate_y = y + Count * 31;
+							Bowler_Selected_plate_y = y + row * 31;
 							BowlerIndex = PlayerTeam [i].PlayerId;
 					
 					} else {
 						if (!PlayerTeam [i].isBowlerAvailable || PlayerTeam [i].BowlerBowlingType == BOWLER_TYPE.NONE) {
-							gui.DrawTexture (126, y + 15 + 12 + Count * 31, 740, 32, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_NOT_AVAILABLE);				
+							gui.DrawTexture (126, y + 15 + 12 + row * 31, 740, 32, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_NOT_AVAILABLE);				
 						}
 					}
-					Count++;
+					row++;
 				}
 				}
 				gui.DrawTexture (126, Bowler_Selected_plate_y + 12 + 14, 740, 32, IMAGE_TYPE.NEW_TEX_SELECT_BATBOWL_COMMON_SELECTION_LINE);				
@@ -247,7 +247,7 @@ public partial class GameManager : MonoBehaviour {
 		} else {
 
 			if (selectBowler) {
-				ArrayList A1 = new ArrayList ();
+				ArrayList bowlers = new ArrayList ();
 				if (Player_Available == null)
 					Player_Available = new ArrayList ();
 				for (int i = 0; i < OpponentTeam.Count; i++) {
@@ -256,11 +256,11 @@ public partial class GameManager : MonoBehaviour {
 					}
 
 					if (OpponentTeam [i].BowlerBowlingType != BOWLER_TYPE.NONE) {
-						A1.Add (OpponentTeam [i]);
+						bowlers.Add (OpponentTeam [i]);
 					}
 
 				} 
-				BowlerIndex = A1.IndexOf((Player_Details)Player_Available [UnityEngine.Random.Range (0, Player_Available.Count)]);
+				BowlerIndex = bowlers.IndexOf((Player_Details)Player_Available [UnityEngine.Random.Range (0, Player_Available.Count)]);
                 if (!m_lastbowlerIndex.HasValue)
                 {
                     m_lastbowlerIndex = BowlerIndex;
@@ -269,12 +269,12 @@ public partial class GameManager : MonoBehaviour {
                 {
                     while (BowlerIndex == m_lastbowlerIndex && Player_Available.Count > 1)
                     {
-                        BowlerIndex = A1.IndexOf((Player_Details)Player_Available[UnityEngine.Random.Range(0, Player_Available.Count)]);
+                        BowlerIndex = bowlers.IndexOf((Player_Details)Player_Available[UnityEngine.Random.Range(0, Player_Available.Count)]);
                     }
                     m_lastbowlerIndex = BowlerIndex;
                 }
 				Bowler_Selected_plate_y = y + BowlerIndex * 29-2;
-				BowlerIndex = ((Player_Details)A1[BowlerIndex]).PlayerId;
+				BowlerIndex = ((Player_Details)bowlers[BowlerIndex]).PlayerId;
 				BowlerScript.SharedInstance.SetBowlerDetailsObject ();
 				
 				Player_Available.Clear ();
@@ -296,24 +296,24 @@ public partial class GameManager : MonoBehaviour {
 			}
 				gui.DrawTexture (60,42 , 110, 135, IMAGE_TYPE.NEW_FLAG_INDIA_163x162 + opponentTeamIndex);
 				gui.Label (165, 86, 360, 34, "" + TEAMS [ opponentTeamIndex], 34, Color.white, TextAnchor.MiddleCenter);
-				int Count = 0;				
+				int row = 0;				
 
 				for (int i=0; i<OpponentTeam.Count; i++){
 
 
 				if (OpponentTeam [i].BowlerBowlingType != BOWLER_TYPE.NONE && OpponentTeam [i].BowlerBowlingTypeLabel != "NO") {
-					gui.DrawTexture (126, y + 15 + 12 + Count * 31, 740, 32, IMAGE_TYPE.NEW_TEX_SELECT_BATBOWL_COMMON_BG_LINE);				
+					gui.DrawTexture (126, y + 15 + 12 + row * 31, 740, 32, IMAGE_TYPE.NEW_TEX_SELECT_BATBOWL_COMMON_BG_LINE);				
 
-					gui.Label (170, y + 20 + 14-3 + Count * 31-2-7, 311, 43, OpponentTeam [i].Name + "  (" + OpponentTeam [i].BowlerBowlingTypeLabel + ")", 23, Color.white);
-					gui.Label (514, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" + OpponentTeam [i].OverCount, 23, Color.white);
-					gui.Label (604, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" + OpponentTeam [i].Maidens, 23, Color.white);
-					gui.Label (693, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" + OpponentTeam [i].BowlerRuns, 23, Color.white);
-					gui.Label (785, y + 20 + 14-3 + Count * 31-2-7, 246, 43, "" + OpponentTeam [i].Wickets, 23, Color.white);
+					gui.Label (170, y + 20 + 14-3 + row * 31-2-7, 311, 43, OpponentTeam [i].Name + "  (" + OpponentTeam [i].BowlerBowlingTypeLabel + ")", 23, Color.white);
+					gui.Label (514, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" + OpponentTeam [i].OverCount, 23, Color.white);
+					gui.Label (604, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" + OpponentTeam [i].Maidens, 23, Color.white);
+					gui.Label (693, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" + OpponentTeam [i].BowlerRuns, 23, Color.white);
+					gui.Label (785, y + 20 + 14-3 + row * 31-2-7, 246, 43, "" + OpponentTeam [i].Wickets, 23, Color.white);
 					
 					if (!OpponentTeam [i].isBowlerAvailable || OpponentTeam [i].BowlerBowlingType == BOWLER_TYPE.NONE) {
-						gui.DrawTexture (126, y + 15 + 12 + Count * 31, 740, 32, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_NOT_AVAILABLE);				
+						gui.DrawTexture (126, y + 15 + 12 + row * 31, 740, 32, IMAGE_TYPE.TEX_SCOREBOARD_PLAYER_NOT_AVAILABLE);				
 					}
-					Count++;
+					row++;
 				}
 			
 		}

@@ -54,15 +54,15 @@ public partial class GameManager : MonoBehaviour
 			playerSortedBattingTeamList = new List<Player_Details>();
 			playerSortedBowlingTeamList = new List<Player_Details>();	
 			
-			foreach (Player_Details val in (PlayerPrefs.GetInt(DataPrefix+"isPlayerBatting") == 0)? OpponentTeam : PlayerTeam)
+			foreach (Player_Details player in (PlayerPrefs.GetInt(DataPrefix+"isPlayerBatting") == 0)? OpponentTeam : PlayerTeam)
 			{
-				playerSortedBattingTeamList.Add(val);
+				playerSortedBattingTeamList.Add(player);
 			}
 
-			foreach (Player_Details val in (PlayerPrefs.GetInt(DataPrefix+"isPlayerBatting") == 1)? OpponentTeam : PlayerTeam)
+			foreach (Player_Details player in (PlayerPrefs.GetInt(DataPrefix+"isPlayerBatting") == 1)? OpponentTeam : PlayerTeam)
 			{
-				if(val.BowlerBowlingType != BOWLER_TYPE.NONE)
-					playerSortedBowlingTeamList.Add(val);
+				if(player.BowlerBowlingType != BOWLER_TYPE.NONE)
+					playerSortedBowlingTeamList.Add(player);
 			}
 
 			playerSortedBattingTeamList.Sort(Player_Details.CompareByRuns);

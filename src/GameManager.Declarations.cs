@@ -62,7 +62,7 @@ public partial class GameManager : MonoBehaviour
 	public RawImage Medium_Img;
 	public RawImage Difficult_Img;
 	public GameObject TieTexture_Camera;
-	public GameObject gameObject2;
+	public GameObject quickChallengeObject;
 	public GameObject starObject;
 	public GameObject subChallange1Object;
 	public GameObject subChallange2Object;

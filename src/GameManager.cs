@@ -417,17 +417,17 @@ public partial class GameManager : MonoBehaviour
 
 	public float Difference()
 	{
-		float r=0;
+		float remaining=0;
 
-        float firstValue = PlayerPrefs.GetInt("WaitingTime");
+        float waitingTime = PlayerPrefs.GetInt("WaitingTime");
 
-        float minu = (System.DateTime.Now.Hour * 3600)+(System.DateTime.Now.Minute * 60) + System.DateTime.Now.Second;
-        r = firstValue - minu;
+        float secondsToday = (System.DateTime.Now.Hour * 3600)+(System.DateTime.Now.Minute * 60) + System.DateTime.Now.Second;
+        remaining = waitingTime - secondsToday;
 
-        if (r < 0)
-            r = 0;
+        if (remaining < 0)
+            remaining = 0;
 
-        return r;
+        return remaining;
 	}
     public void MiniGame()
     {
@@ -556,21 +556,21 @@ public partial class GameManager : MonoBehaviour
 
 	void Gamecenter()
 	{
-		string text = "";
+		string message = "";
 		if (GamecenterNoLogin)
 		{
-			text = "Sign in with Game Center from device Settings to enable";
+			message = "Sign in with Game Center from device Settings to enable";
 		}
 		if (GamecenterNoInternet)
 		{
-			text = "No Internet Connection !!";
+			message = "No Internet Connection !!";
 		}
 
 		Debug.Log ("here i come");
 		gui.DrawTexture(0, 0, 960, 640, IMAGE_TYPE.TEX_COMMON_BG);
 		gui.DrawTexture(86, 128, 788, 367, IMAGE_TYPE.NEW_TEX_POPUP_COMMON_BG);
 
-		gui.Label(251, 227, 471, 120, text, 35, Color.white, TextAnchor.MiddleCenter);
+		gui.Label(251, 227, 471, 120, message, 35, Color.white, TextAnchor.MiddleCenter);
 		if (gui.Button(405, 355, 128, 64, IMAGE_TYPE.NEW_BTN_OK_NORMAL, IMAGE_TYPE.NEW_BTN_OK_ACTIVE, false,null,string.Empty))
 		{
 			GameStates.SetCurrent_State_TO(GAME_STATE.MAIN_MENU);

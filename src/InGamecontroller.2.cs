@@ -119,13 +119,12 @@ public partial class InGamecontroller : MonoBehaviour
 
 	private int HowmanyValueRequired(int FinalGoal , int CurrentValue)
 	{
-		int a = 0;
-		a = FinalGoal - CurrentValue;
-		if(a < 0)
+		int remaining = FinalGoal - CurrentValue;
+		if(remaining < 0)
 		{
-			a = 0;
+			remaining = 0;
 		}
-		return a;
+		return remaining;
 	}
 
 
@@ -408,7 +407,7 @@ public partial class InGamecontroller : MonoBehaviour
 	void displayStorePowersBtn()
 	{
 		if (isPlayerBatting) {
-			for (int i =0,convertiterValue=Store.SharedInstance.StoreBattingUnLockList.Count;i<convertiterValue;i++) {
+			for (int i =0,powerCount=Store.SharedInstance.StoreBattingUnLockList.Count;i<powerCount;i++) {
 				int k = (int)Store.SharedInstance.StoreBattingUnLockList[i]*2;
 				if (gui.Button(895- i*55 +5 , 96, 55, 55, IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k, 
 				               (!isSelectPowerUp? IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k:IMAGE_TYPE.BTN_SPRING_BAT_ACTIVE + k), false) && isSelectPowerUp) 
@@ -432,14 +431,14 @@ public partial class InGamecontroller : MonoBehaviour
 					}
 
 					Store.SharedInstance.StoreBattingUnLockList.RemoveAt (i);
-					convertiterValue = Store.SharedInstance.StoreBattingUnLockList.Count;i=0;
+					powerCount = Store.SharedInstance.StoreBattingUnLockList.Count;i=0;
 				}
 			}
 		}
 		
 		else
 		{
-			for (int i =0,convertiterValue=Store.SharedInstance.StoreBowlingUnLockList.Count;i<convertiterValue;i++) {
+			for (int i =0,powerCount=Store.SharedInstance.StoreBowlingUnLockList.Count;i<powerCount;i++) {
 				int k = (int)Store.SharedInstance.StoreBowlingUnLockList[i]*2;
 				if (gui.Button(895- i*55 +5 , 96, 55, 55, IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k, 
 				               (!isSelectPowerUp? IMAGE_TYPE.BTN_SPRING_BAT_NORMAL + k:IMAGE_TYPE.BTN_SPRING_BAT_ACTIVE + k), false) && isSelectPowerUp) 
@@ -461,7 +460,7 @@ public partial class InGamecontroller : MonoBehaviour
 						break;
 					}
 					Store.SharedInstance.StoreBowlingUnLockList.RemoveAt (i);
-					convertiterValue = Store.SharedInstance.StoreBowlingUnLockList.Count;i=0;
+					powerCount = Store.SharedInstance.StoreBowlingUnLockList.Count;i=0;
 				}
 			}
 		}

@@ -339,26 +339,26 @@ public partial class InGamecontroller : MonoBehaviour
 		else if( isObjectiveAchieved == true )
 		{
             gui.BeginGroup(960 - PlateOffset1, 185, 367, 72 + 19+30, "");
-			float extraXplatio = -25;
+			float extraXObjective = -25;
 			switch(GameManager.SharedInstance.CurrentQuickmatchSelected)
 			{
 				case 1:
-					gui.DrawTexture(BlackPos.x+extraXplatio, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
+					gui.DrawTexture(BlackPos.x+extraXObjective, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
 					gui.Label(-20, -80,346,231, "Target Runs: "+TargetRuns,19,Color.white,TextAnchor.MiddleCenter);
 					gui.Label(-20, -27,346,231, ""+ObjectiveTexts[SwipeScrollableObjects2.currentSelectedOption],19,Color.white,TextAnchor.MiddleCenter);
 					break;
 				case 2:
-					gui.DrawTexture(BlackPos.x+extraXplatio, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
+					gui.DrawTexture(BlackPos.x+extraXObjective, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
 					gui.Label(-20, -80,346,231, "Target Runs: "+TargetRuns,19,Color.white,TextAnchor.MiddleCenter);
 					gui.Label(-20, -27,346,231, ""+ObjectiveTexts[5+SwipeScrollableObjects3.currentSelectedOption-1],19,Color.white,TextAnchor.MiddleCenter);
 					break;
 				case 3:
-					gui.DrawTexture(BlackPos.x+extraXplatio, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
+					gui.DrawTexture(BlackPos.x+extraXObjective, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
 					gui.Label(-20, -80,346,231, "Target Runs: "+TargetRuns,19,Color.white,TextAnchor.MiddleCenter);
 					gui.Label(-20, -27,346,231, ""+ObjectiveTexts[10+SwipeScrollableObjects4.currentSelectedOption-1],19,Color.white,TextAnchor.MiddleCenter);
 					break;
 				case 4:
-					gui.DrawTexture(BlackPos.x+extraXplatio, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
+					gui.DrawTexture(BlackPos.x+extraXObjective, BlackPos.y, BlackSize.x, BlackSize.y, IMAGE_TYPE.BTN_SIDE_BLACK_PATCH);
 					gui.Label(-20, -80,346,231, "Target Runs: "+TargetRuns,19,Color.white,TextAnchor.MiddleCenter);
 					gui.Label(-20, -27,346,231, ""+ObjectiveTexts[15+SwipeScrollableObjects5.currentSelectedOption-1],19,Color.white,TextAnchor.MiddleCenter);
 					break;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class SwipeControl 
 {
-	protected Touch[] touch;
+	protected Touch[] touches;
 	protected Vector2 touchStartPos, touchEndPos;
 	
 	private Transform SwipeIndicator;
@@ -47,25 +47,25 @@ public class SwipeControl
 	
 	public Touch[] GetTouches()
 	{
-		return touch;
+		return touches;
 	}
 	
 	public BATSMAN_STATES GetSwipe()
 	{
-			touch = Input.touches;
+			touches = Input.touches;
 		
-			if(touch.Length > 0)
+			if(touches.Length > 0)
 			{
-	    		if(touch[0].phase == TouchPhase.Began)
+	    		if(touches[0].phase == TouchPhase.Began)
 				{
-	    			StartSwipe(touch[0]);
+	    			StartSwipe(touches[0]);
 	    		}
 				
 				if(IsTouchEnded())
 				{
 					Time.timeScale = 1f;
 					Debug.Log("Here 1");
-					return GetSwipeType(touch[0]);
+					return GetSwipeType(touches[0]);
 				}
 			}
 		return BATSMAN_STATES.NONE;
@@ -83,7 +83,7 @@ public class SwipeControl
 	
 	private bool IsTouchEnded()
 	{
-	    if(touch[0].phase == TouchPhase.Ended || touch[0].phase == TouchPhase.Canceled)
+	    if(touches[0].phase == TouchPhase.Ended || touches[0].phase == TouchPhase.Canceled)
 		{
 	        return true;
 	    }
