@@ -108,57 +108,57 @@ public partial class GameManager : MonoBehaviour
 		saveGroupTable ();
 	}
 
-	List<Player_Details> GetTeamInfo( int TeamIndex )
+	List<Player_Details> GetTeamInfo( int teamIndex )
 	{
-			List<Player_Details> List = new List<Player_Details>();
+			List<Player_Details> team = new List<Player_Details>();
 		
 			char[] charSeparators = new char[] { '#' };	   	
 		
-			string str= Team[(string)TEAMS[TeamIndex]];
-			string[] temp = str.Split(charSeparators);	
+			string teamData= Team[(string)TEAMS[teamIndex]];
+			string[] names = teamData.Split(charSeparators);	
 		
-			str = BatsMan_Type[(string)TEAMS[TeamIndex]];
-			string[] batsManType = str.Split(charSeparators);	
-		
-		
-			str = Bowler_Bowling_Type[(string)TEAMS[TeamIndex]];
-			string[] bowlerBowlingType = str.Split(charSeparators);	
-		
-			str = Bowler_Type[(string)TEAMS[TeamIndex]];
-			string[] bowlerHandType = str.Split(charSeparators);	
+			teamData = BatsMan_Type[(string)TEAMS[teamIndex]];
+			string[] batsManType = teamData.Split(charSeparators);	
 		
 		
-			for(int i=0;i< temp.Length; i++ )
+			teamData = Bowler_Bowling_Type[(string)TEAMS[teamIndex]];
+			string[] bowlerBowlingType = teamData.Split(charSeparators);	
+		
+			teamData = Bowler_Type[(string)TEAMS[teamIndex]];
+			string[] bowlerHandType = teamData.Split(charSeparators);	
+		
+		
+			for(int i=0;i< names.Length; i++ )
 			{
-				Player_Details obj = new Player_Details ();
-				obj.PlayerId = i;
-				obj.Name = temp[i];
+				Player_Details player = new Player_Details ();
+				player.PlayerId = i;
+				player.Name = names[i];
 			
-				obj.BatsmanTypeLabel = batsManType[i];
-				obj.batsManType = obj.BatsmanTypeLabel.Equals("RH")?BATSMAN_TYPE.RIGHT_HAND:BATSMAN_TYPE.LEFT_HAND;
+				player.BatsmanTypeLabel = batsManType[i];
+				player.batsManType = player.BatsmanTypeLabel.Equals("RH")?BATSMAN_TYPE.RIGHT_HAND:BATSMAN_TYPE.LEFT_HAND;
 			
-				obj.BowlerBowlingTypeLabel = bowlerBowlingType[i];
+				player.BowlerBowlingTypeLabel = bowlerBowlingType[i];
 			
 				switch(bowlerBowlingType[i])
 				{
 					case "Fast":
-						obj.BowlerBowlingType = BOWLER_TYPE.FAST_BOWLER;
+						player.BowlerBowlingType = BOWLER_TYPE.FAST_BOWLER;
 						break;
 					case "Medium Fast":
-						obj.BowlerBowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
+						player.BowlerBowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
 						break;
 					case "Spin":
-						obj.BowlerBowlingType = BOWLER_TYPE.SPIN_BOWLER;
+						player.BowlerBowlingType = BOWLER_TYPE.SPIN_BOWLER;
 						break;
 				}
 			
 			
-				obj.BowlerHandType = bowlerHandType[i].Equals("Right-Hand")?BOWLER_HAND_TYPE.RIGHT_HAND:BOWLER_HAND_TYPE.LEFT_HAND;
+				player.BowlerHandType = bowlerHandType[i].Equals("Right-Hand")?BOWLER_HAND_TYPE.RIGHT_HAND:BOWLER_HAND_TYPE.LEFT_HAND;
 			
-				List.Add(obj);
+				team.Add(player);
 			}
 			
-			return List;
+			return team;
 	}
 	
 	public void setTournamentParameters()
@@ -186,43 +186,43 @@ public partial class GameManager : MonoBehaviour
 		PlayerPrefs.SetInt ("TournamentOppenentTeamIndex", TournamentOppenentTeamIndex);
 	}
 	
-	private int GetTournamentOpponentTeam(string Player)
+	private int GetTournamentOpponentTeam(string playerTeamName)
 	{
 		updatePlayerTournamentRoundIndex = true;
 		
-		ArrayList OppenentGroup = (isPlayerInGroupA ? Group_B : Group_A);
+		ArrayList opponentGroup = (isPlayerInGroupA ? Group_B : Group_A);
 
 		
 		if (playerTournamentRoundIndex <= 2) 
 		{
-			string[] groundIndex = Matches[Player].Split(new char[]{'#'});
-			TourGroundIndex = GROUND.IndexOf(groundIndex[playerTournamentRoundIndex+3]);
+			string[] fixtures = Matches[playerTeamName].Split(new char[]{'#'});
+			TourGroundIndex = GROUND.IndexOf(fixtures[playerTournamentRoundIndex+3]);
 
 			ArrayList PlayerGroup = isPlayerInGroupA ? Group_A : Group_B;
-			opponentTeamGroupindex = PlayerGroup.IndexOf(groundIndex[playerTournamentRoundIndex]);
+			opponentTeamGroupindex = PlayerGroup.IndexOf(fixtures[playerTournamentRoundIndex]);
 
 			switch(playerTournamentRoundIndex)
 			{
 				case 0:
-					otherGroupTeam_1 = PlayerGroup.IndexOf(groundIndex[1]);
-					otherGroupTeam_2 = PlayerGroup.IndexOf(groundIndex[2]);
+					otherGroupTeam_1 = PlayerGroup.IndexOf(fixtures[1]);
+					otherGroupTeam_2 = PlayerGroup.IndexOf(fixtures[2]);
 					break;
 
 				case 1:
-					otherGroupTeam_1 = PlayerGroup.IndexOf(groundIndex[2]);
-					otherGroupTeam_2 = PlayerGroup.IndexOf(groundIndex[0]);
+					otherGroupTeam_1 = PlayerGroup.IndexOf(fixtures[2]);
+					otherGroupTeam_2 = PlayerGroup.IndexOf(fixtures[0]);
 					break;
 
 				case 2:
-					otherGroupTeam_1 = PlayerGroup.IndexOf(groundIndex[0]);
-					otherGroupTeam_2 = PlayerGroup.IndexOf(groundIndex[1]);
+					otherGroupTeam_1 = PlayerGroup.IndexOf(fixtures[0]);
+					otherGroupTeam_2 = PlayerGroup.IndexOf(fixtures[1]);
 					break;
 			}
 
 			PlayerPrefs.SetInt("SemiFinalTeamIndex",-1);
 			PlayerPrefs.SetInt("FinalTeamIndex",-1);
 
-			return TEAMS.IndexOf(groundIndex[playerTournamentRoundIndex]);
+			return TEAMS.IndexOf(fixtures[playerTournamentRoundIndex]);
 		}
 		else if (playerTournamentRoundIndex == 3) 
 		{
@@ -232,11 +232,11 @@ public partial class GameManager : MonoBehaviour
 				
 				if(Random.Range(0,100)<= 50)
 				{
-					selectFromPart1(OppenentGroup);
+					selectFromPart1(opponentGroup);
 				}
 				else
 				{
-					selectFromPart2(OppenentGroup);
+					selectFromPart2(opponentGroup);
 				}	
 
 					
@@ -249,7 +249,7 @@ public partial class GameManager : MonoBehaviour
 						TourGroundIndex = 2;
 					}
 					
-					return TEAMS.IndexOf(OppenentGroup[PlayerPrefs.GetInt("SemiFinalTeamIndex")]);
+					return TEAMS.IndexOf(opponentGroup[PlayerPrefs.GetInt("SemiFinalTeamIndex")]);
 				
 			}
 			else
@@ -263,7 +263,7 @@ public partial class GameManager : MonoBehaviour
 					TourGroundIndex = 2;
 				}
 
-				return TEAMS.IndexOf(OppenentGroup[PlayerPrefs.GetInt("SemiFinalTeamIndex")]);
+				return TEAMS.IndexOf(opponentGroup[PlayerPrefs.GetInt("SemiFinalTeamIndex")]);
 			}
 		}
 		else if (playerTournamentRoundIndex == 4) 
@@ -281,10 +281,10 @@ public partial class GameManager : MonoBehaviour
 					SelectFromFinalPart1();
 				}	
 
-				return TEAMS.IndexOf(OppenentGroup[PlayerPrefs.GetInt("FinalTeamIndex")]);
+				return TEAMS.IndexOf(opponentGroup[PlayerPrefs.GetInt("FinalTeamIndex")]);
 			}
 			else
-				return TEAMS.IndexOf(OppenentGroup[PlayerPrefs.GetInt("FinalTeamIndex")]);
+				return TEAMS.IndexOf(opponentGroup[PlayerPrefs.GetInt("FinalTeamIndex")]);
 		}
 		
 		resetTournament ();

@@ -149,23 +149,23 @@ public partial class GameManager : MonoBehaviour
             PlayerTeam[i].isOut = bool.Parse(infoSplit[8]);
             PlayerTeam[i].isAvailable = bool.Parse(infoSplit[9]);
             PlayerTeam[i].outStatus = infoSplit[11];
-            BOWLER_TYPE pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+            BOWLER_TYPE bowlingType = BOWLER_TYPE.NONE;
             switch (infoSplit[15])
             {
                 case "FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.FAST_BOWLER;
                     break;
                 case "MEDIUM_FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
                     break;
                 case "SPIN_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.SPIN_BOWLER;
+                    bowlingType = BOWLER_TYPE.SPIN_BOWLER;
                     break;
                 case "NONE":
-                    pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+                    bowlingType = BOWLER_TYPE.NONE;
                     break;
             }
-            PlayerTeam[i].BowlerBowlingType = pTempBowlerBowlingType;
+            PlayerTeam[i].BowlerBowlingType = bowlingType;
             PlayerTeam[i].Wickets = int.Parse(infoSplit[17]);
             PlayerTeam[i].Maidens = int.Parse(infoSplit[18]);
             PlayerTeam[i].BowlerRuns = int.Parse(infoSplit[20]);
@@ -186,23 +186,23 @@ public partial class GameManager : MonoBehaviour
             OpponentTeam[i].isAvailable = bool.Parse(infoSplit[9]);
             OpponentTeam[i].Name = infoSplit[10];
             OpponentTeam[i].outStatus = infoSplit[11];
-            BOWLER_TYPE pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+            BOWLER_TYPE bowlingType = BOWLER_TYPE.NONE;
             switch (infoSplit[15])
             {
                 case "FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.FAST_BOWLER;
                     break;
                 case "MEDIUM_FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
                     break;
                 case "SPIN_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.SPIN_BOWLER;
+                    bowlingType = BOWLER_TYPE.SPIN_BOWLER;
                     break;
                 case "NONE":
-                    pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+                    bowlingType = BOWLER_TYPE.NONE;
                     break;
             }
-            OpponentTeam[i].BowlerBowlingType = pTempBowlerBowlingType;
+            OpponentTeam[i].BowlerBowlingType = bowlingType;
             OpponentTeam[i].Wickets = int.Parse(infoSplit[17]);
             OpponentTeam[i].Maidens = int.Parse(infoSplit[18]);
             OpponentTeam[i].BowlerRuns = int.Parse(infoSplit[20]);
@@ -337,23 +337,23 @@ public partial class GameManager : MonoBehaviour
             PlayerTeam[i].isOut = bool.Parse(infoSplit[8]);
             PlayerTeam[i].isAvailable = bool.Parse(infoSplit[9]);
             PlayerTeam[i].outStatus = infoSplit[11];
-            BOWLER_TYPE pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+            BOWLER_TYPE bowlingType = BOWLER_TYPE.NONE;
             switch (infoSplit[15])
             {
                 case "FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.FAST_BOWLER;
                     break;
                 case "MEDIUM_FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
                     break;
                 case "SPIN_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.SPIN_BOWLER;
+                    bowlingType = BOWLER_TYPE.SPIN_BOWLER;
                     break;
                 case "NONE":
-                    pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+                    bowlingType = BOWLER_TYPE.NONE;
                     break;
             }
-            PlayerTeam[i].BowlerBowlingType = pTempBowlerBowlingType;
+            PlayerTeam[i].BowlerBowlingType = bowlingType;
             PlayerTeam[i].Wickets = int.Parse(infoSplit[17]);
             PlayerTeam[i].Maidens = int.Parse(infoSplit[18]);
             PlayerTeam[i].BowlerRuns = int.Parse(infoSplit[20]);
@@ -374,23 +374,23 @@ public partial class GameManager : MonoBehaviour
             OpponentTeam[i].isAvailable = bool.Parse(infoSplit[9]);
             OpponentTeam[i].Name = infoSplit[10];
             OpponentTeam[i].outStatus = infoSplit[11];
-            BOWLER_TYPE pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+            BOWLER_TYPE bowlingType = BOWLER_TYPE.NONE;
             switch (infoSplit[15])
             {
                 case "FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.FAST_BOWLER;
                     break;
                 case "MEDIUM_FAST_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
+                    bowlingType = BOWLER_TYPE.MEDIUM_FAST_BOWLER;
                     break;
                 case "SPIN_BOWLER":
-                    pTempBowlerBowlingType = BOWLER_TYPE.SPIN_BOWLER;
+                    bowlingType = BOWLER_TYPE.SPIN_BOWLER;
                     break;
                 case "NONE":
-                    pTempBowlerBowlingType = BOWLER_TYPE.NONE;
+                    bowlingType = BOWLER_TYPE.NONE;
                     break;
             }
-            OpponentTeam[i].BowlerBowlingType = pTempBowlerBowlingType;
+            OpponentTeam[i].BowlerBowlingType = bowlingType;
             OpponentTeam[i].Wickets = int.Parse(infoSplit[17]);
             OpponentTeam[i].Maidens = int.Parse(infoSplit[18]);
             OpponentTeam[i].BowlerRuns = int.Parse(infoSplit[20]);

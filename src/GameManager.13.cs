@@ -54,8 +54,7 @@ public partial class GameManager : MonoBehaviour
 			Total_Runs = Total_Runs + PlayerPrefs.GetInt ("FunModeCurrentMatchRunsSET");
 			GPGSManager.Instance.PostScore ("LEADERBOARD_ID_PLACEHOLDER", Total_Runs);
 		} else {
-			string prefix = string.Empty;
-			prefix = DataPrefix;
+			string prefix = DataPrefix;
 			isBowlingOnly = PlayerPrefs.GetInt (prefix + "isBowlingOnlySET") == 0 ? false : true;
 			isBattingOnly = PlayerPrefs.GetInt (prefix + "isBattingOnlySET") == 0 ? false : true;
 			isBattingBowling = PlayerPrefs.GetInt (prefix + "isBattingBowlingSET") == 0 ? false : true;
@@ -90,15 +89,15 @@ public partial class GameManager : MonoBehaviour
 		}
 	}
 
-	public void GetFBData (string score1)
+	public void GetFBData (string runsAndCoins)
 	{
 		int val = 0;
 		Total_Coins = 2000;
 		Total_Runs = 0;
-		string _tmpRuns = "0";
-		string _tmpCoins = "1000";
+		string runsText = "0";
+		string coinsText = "1000";
 
-		if (score1 == "0") {
+		if (runsAndCoins == "0") {
 			Total_Coins = 2000;
 			PlayerPrefs.SetInt ("Initial_coin", Total_Coins);
 			GPGSManager.Instance.PostScore ("LEADERBOARD_ID_PLACEHOLDER", Total_Runs);
@@ -112,34 +111,34 @@ public partial class GameManager : MonoBehaviour
 		PlayerPrefs.SetInt ("Initial_coin", Total_Coins);
 		PlayerPrefs.SetInt ("Total_Runs", Total_Runs);
 		try {
-			if (score1.Length == 10) {
-				_tmpRuns = score1.Substring (0, 4);
-			} else if (score1.Length == 9) {
-				_tmpRuns = score1.Substring (0, 3);
-			} else if (score1.Length == 8) {
-				_tmpRuns = score1.Substring (0, 2);
+			if (runsAndCoins.Length == 10) {
+				runsText = runsAndCoins.Substring (0, 4);
+			} else if (runsAndCoins.Length == 9) {
+				runsText = runsAndCoins.Substring (0, 3);
+			} else if (runsAndCoins.Length == 8) {
+				runsText = runsAndCoins.Substring (0, 2);
 			} else
-				_tmpRuns = score1;
+				runsText = runsAndCoins;
 
-			if (score1.Length == 10) {
-				_tmpCoins = score1.Substring (4, 6);
-			} else if (score1.Length == 9) {
-				_tmpCoins = score1.Substring (3, 6);
-			} else if (score1.Length == 8) {
-				_tmpCoins = score1.Substring (2, 6);
+			if (runsAndCoins.Length == 10) {
+				coinsText = runsAndCoins.Substring (4, 6);
+			} else if (runsAndCoins.Length == 9) {
+				coinsText = runsAndCoins.Substring (3, 6);
+			} else if (runsAndCoins.Length == 8) {
+				coinsText = runsAndCoins.Substring (2, 6);
 			}
 		} catch (Exception) {
-			Total_Coins = int.TryParse (_tmpCoins, out val) ? val : 0;
+			Total_Coins = int.TryParse (coinsText, out val) ? val : 0;
 			PlayerPrefs.SetInt ("Initial_coin", Total_Coins);
-			Total_Runs = int.TryParse (_tmpRuns, out val) ? val : 0;
+			Total_Runs = int.TryParse (runsText, out val) ? val : 0;
 			PlayerPrefs.SetInt ("Total_Runs", Total_Runs);
 			SharedInstance.SetGameLevel ();
 		}
 
 		try {
-			Total_Coins = int.TryParse (_tmpCoins, out val) ? val : 2000;
+			Total_Coins = int.TryParse (coinsText, out val) ? val : 2000;
 			PlayerPrefs.SetInt ("Initial_coin", Total_Coins);
-			Total_Runs = int.TryParse (_tmpRuns, out val) ? val : 0;
+			Total_Runs = int.TryParse (runsText, out val) ? val : 0;
 			GPGSManager.Instance.PostScore ("LEADERBOARD_ID_PLACEHOLDER", Total_Runs);
 			PlayerPrefs.SetInt ("Total_Runs", Total_Runs);
 			SharedInstance.SetGameLevel ();
@@ -344,8 +343,7 @@ public partial class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt ("QisShowGameSaveDataPopup", 1);
 			PlayerPrefs.SetInt ("GroupNormal", 1);
 		}
-		string prefix = string.Empty;
-		prefix = DataPrefix;
+		string prefix = DataPrefix;
 		PlayerPrefs.SetInt (prefix + "isShowGameSaveDataPopup", 1);
 		SaveData ();
 
@@ -359,104 +357,104 @@ public partial class GameManager : MonoBehaviour
 	#region Reset Data for Normal mode and Weekly Tournament start new Match
 	public void ResetNormalMatchPrefs ()
 	{
-		string newLocal = DataPrefix;
+		string prefix = DataPrefix;
 		if (PlayerPrefs.GetInt ("isLoginAsGuest") == 1 || (!IngameFlag)) {
 			for (int i = 1; i <= 3; i++) {
 				switch (i) {
 				case 1:
-					newLocal = "Q";
+					prefix = "Q";
 					break;
 				case 2:
-					newLocal = "T";
+					prefix = "T";
 					break;
 				case 3:
-					newLocal = "H";
+					prefix = "H";
 					break;
 				}
-				resetnormalPrefs (newLocal);
+				resetnormalPrefs (prefix);
 				PlayerPrefs.SetInt ("ShowTournamentTeamSelectScreen", 0);
 			}
 		} else {
-			resetnormalPrefs (newLocal);
+			resetnormalPrefs (prefix);
 		}
 	}
 
-	void resetnormalPrefs (string append)
+	void resetnormalPrefs (string prefix)
 	{
-		PlayerPrefs.SetInt (append + "isShowGameSaveDataPopup", 0);
-		PlayerPrefs.SetInt (append + "FistSaveData", 0);
-		PlayerPrefs.SetInt (append + "isPlayerBattingSET", 0);
-		PlayerPrefs.SetInt (append + "TotalOversToPlay", 0);
-		PlayerPrefs.SetInt (append + "TotalOversToPlaySET", 0);
-		PlayerPrefs.SetInt (append + "CurrentMatchRuns", 0);
-		PlayerPrefs.SetInt (append + "CurrentMatchRunsSET", 0);
-		PlayerPrefs.SetInt (append + "TargetRuns", 0);
-		PlayerPrefs.SetInt (append + "TargetRunsSET", 0);
-		PlayerPrefs.SetInt (append + "WicketCount", 0);
-		PlayerPrefs.SetInt (append + "WicketCountSET", 0);
-		PlayerPrefs.SetInt (append + "TotalWicketCountSET", 0);
-		PlayerPrefs.SetInt (append + "TotalGameExtras", 0);
-		PlayerPrefs.SetInt (append + "NoOfOversDone", 0);
-		PlayerPrefs.SetInt (append + "goodBallCnt", 0);
-		PlayerPrefs.SetInt (append + "NoOfBallsThrown", 0);
-		PlayerPrefs.SetInt (append + "inningChange", 0);
-		PlayerPrefs.SetInt (append + "MatchEnd", 0);
-		PlayerPrefs.SetInt (append + "OverExtras", 0);
-		PlayerPrefs.SetFloat (append + "RunRate", 0);
-		PlayerPrefs.SetInt (append + "runsRequireToWin", 0);
-		PlayerPrefs.SetInt (append + "ballsRemaining", 0);
-		for (int i = 0; i < PlayerPrefs.GetInt (append + "BallsTypeList.Count"); i++) {				
-			PlayerPrefs.DeleteKey (append + "BallsTypeList.ToString()" + i);
+		PlayerPrefs.SetInt (prefix + "isShowGameSaveDataPopup", 0);
+		PlayerPrefs.SetInt (prefix + "FistSaveData", 0);
+		PlayerPrefs.SetInt (prefix + "isPlayerBattingSET", 0);
+		PlayerPrefs.SetInt (prefix + "TotalOversToPlay", 0);
+		PlayerPrefs.SetInt (prefix + "TotalOversToPlaySET", 0);
+		PlayerPrefs.SetInt (prefix + "CurrentMatchRuns", 0);
+		PlayerPrefs.SetInt (prefix + "CurrentMatchRunsSET", 0);
+		PlayerPrefs.SetInt (prefix + "TargetRuns", 0);
+		PlayerPrefs.SetInt (prefix + "TargetRunsSET", 0);
+		PlayerPrefs.SetInt (prefix + "WicketCount", 0);
+		PlayerPrefs.SetInt (prefix + "WicketCountSET", 0);
+		PlayerPrefs.SetInt (prefix + "TotalWicketCountSET", 0);
+		PlayerPrefs.SetInt (prefix + "TotalGameExtras", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfOversDone", 0);
+		PlayerPrefs.SetInt (prefix + "goodBallCnt", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfBallsThrown", 0);
+		PlayerPrefs.SetInt (prefix + "inningChange", 0);
+		PlayerPrefs.SetInt (prefix + "MatchEnd", 0);
+		PlayerPrefs.SetInt (prefix + "OverExtras", 0);
+		PlayerPrefs.SetFloat (prefix + "RunRate", 0);
+		PlayerPrefs.SetInt (prefix + "runsRequireToWin", 0);
+		PlayerPrefs.SetInt (prefix + "ballsRemaining", 0);
+		for (int i = 0; i < PlayerPrefs.GetInt (prefix + "BallsTypeList.Count"); i++) {				
+			PlayerPrefs.DeleteKey (prefix + "BallsTypeList.ToString()" + i);
 		}
-		PlayerPrefs.SetInt (append + "BallsTypeList.Count", 0);
-		PlayerPrefs.SetInt (append + "TotalGameExtrasSET", 0);
-		PlayerPrefs.SetInt (append + "NoOfOversDoneSET", 0);
-		PlayerPrefs.SetInt (append + "goodBallCntSET", 0);
-		PlayerPrefs.SetInt (append + "NoOfBallsThrownSET", 0);
-		PlayerPrefs.SetInt (append + "InningChange", 0);
-		PlayerPrefs.SetInt (append + "OverExtrasSET", 0);
-		PlayerPrefs.SetFloat (append + "RunRateSET", 0);
-		PlayerPrefs.SetInt (append + "runsRequireToWin", 0);
-		PlayerPrefs.SetInt (append + "isBattingOnlySET", 0);
-		PlayerPrefs.SetInt (append + "isBowlingOnlySET", 0);
-		PlayerPrefs.SetInt (append + "isBattingBowlingSET", 0);
+		PlayerPrefs.SetInt (prefix + "BallsTypeList.Count", 0);
+		PlayerPrefs.SetInt (prefix + "TotalGameExtrasSET", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfOversDoneSET", 0);
+		PlayerPrefs.SetInt (prefix + "goodBallCntSET", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfBallsThrownSET", 0);
+		PlayerPrefs.SetInt (prefix + "InningChange", 0);
+		PlayerPrefs.SetInt (prefix + "OverExtrasSET", 0);
+		PlayerPrefs.SetFloat (prefix + "RunRateSET", 0);
+		PlayerPrefs.SetInt (prefix + "runsRequireToWin", 0);
+		PlayerPrefs.SetInt (prefix + "isBattingOnlySET", 0);
+		PlayerPrefs.SetInt (prefix + "isBowlingOnlySET", 0);
+		PlayerPrefs.SetInt (prefix + "isBattingBowlingSET", 0);
 	}
 
 	public void ResetWeeklyMatchPrefs ()
 	{
-		string newLocal = "W";
+		string prefix = "W";
 
-		PlayerPrefs.SetInt (newLocal + "CurrentMatchRuns", 0);
-		PlayerPrefs.SetInt (newLocal + "CurrentMatchRunsSET", 0);
-		PlayerPrefs.SetInt (newLocal + "TargetRuns", 0);
-		PlayerPrefs.SetInt (newLocal + "TargetRunsSET", 0);
-		PlayerPrefs.SetInt (newLocal + "WicketCount", 0);
-		PlayerPrefs.SetInt (newLocal + "WicketCountSET", 0);
-		PlayerPrefs.SetInt (newLocal + "TotalWicketCountSET", 0);
-		PlayerPrefs.SetInt (newLocal + "TotalGameExtras", 0);
-		PlayerPrefs.SetInt (newLocal + "NoOfOversDone", 0);
-		PlayerPrefs.SetInt (newLocal + "goodBallCnt", 0);
-		PlayerPrefs.SetInt (newLocal + "NoOfBallsThrown", 0);
-		PlayerPrefs.SetInt (newLocal + "inningChange", 0);
-		PlayerPrefs.SetInt (newLocal + "OverExtras", 0);
-		PlayerPrefs.SetFloat (newLocal + "RunRate", 0);
-		PlayerPrefs.SetInt (newLocal + "runsRequireToWin", 0);
-		PlayerPrefs.SetInt (newLocal + "ballsRemaining", 0);
-		for (int i = 0; i < PlayerPrefs.GetInt (newLocal + "BallsTypeList.Count"); i++) {				
-			PlayerPrefs.DeleteKey (newLocal + "BallsTypeList.ToString()" + i);
+		PlayerPrefs.SetInt (prefix + "CurrentMatchRuns", 0);
+		PlayerPrefs.SetInt (prefix + "CurrentMatchRunsSET", 0);
+		PlayerPrefs.SetInt (prefix + "TargetRuns", 0);
+		PlayerPrefs.SetInt (prefix + "TargetRunsSET", 0);
+		PlayerPrefs.SetInt (prefix + "WicketCount", 0);
+		PlayerPrefs.SetInt (prefix + "WicketCountSET", 0);
+		PlayerPrefs.SetInt (prefix + "TotalWicketCountSET", 0);
+		PlayerPrefs.SetInt (prefix + "TotalGameExtras", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfOversDone", 0);
+		PlayerPrefs.SetInt (prefix + "goodBallCnt", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfBallsThrown", 0);
+		PlayerPrefs.SetInt (prefix + "inningChange", 0);
+		PlayerPrefs.SetInt (prefix + "OverExtras", 0);
+		PlayerPrefs.SetFloat (prefix + "RunRate", 0);
+		PlayerPrefs.SetInt (prefix + "runsRequireToWin", 0);
+		PlayerPrefs.SetInt (prefix + "ballsRemaining", 0);
+		for (int i = 0; i < PlayerPrefs.GetInt (prefix + "BallsTypeList.Count"); i++) {				
+			PlayerPrefs.DeleteKey (prefix + "BallsTypeList.ToString()" + i);
 		}
-		PlayerPrefs.SetInt (newLocal + "BallsTypeList.Count", 0);
-		PlayerPrefs.SetInt (newLocal + "TotalGameExtrasSET", 0);
-		PlayerPrefs.SetInt (newLocal + "NoOfOversDoneSET", 0);
-		PlayerPrefs.SetInt (newLocal + "goodBallCntSET", 0);
-		PlayerPrefs.SetInt (newLocal + "NoOfBallsThrownSET", 0);
-		PlayerPrefs.SetInt (newLocal + "InningChange", 0);
-		PlayerPrefs.SetInt (newLocal + "OverExtrasSET", 0);
-		PlayerPrefs.SetFloat (newLocal + "RunRateSET", 0);
-		PlayerPrefs.SetInt (newLocal + "runsRequireToWin", 0);
-		PlayerPrefs.SetInt (newLocal + "isBattingOnlySET", 0);
-		PlayerPrefs.SetInt (newLocal + "isBowlingOnlySET", 0);
-		PlayerPrefs.SetInt (newLocal + "isBattingBowlingSET", 0);
+		PlayerPrefs.SetInt (prefix + "BallsTypeList.Count", 0);
+		PlayerPrefs.SetInt (prefix + "TotalGameExtrasSET", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfOversDoneSET", 0);
+		PlayerPrefs.SetInt (prefix + "goodBallCntSET", 0);
+		PlayerPrefs.SetInt (prefix + "NoOfBallsThrownSET", 0);
+		PlayerPrefs.SetInt (prefix + "InningChange", 0);
+		PlayerPrefs.SetInt (prefix + "OverExtrasSET", 0);
+		PlayerPrefs.SetFloat (prefix + "RunRateSET", 0);
+		PlayerPrefs.SetInt (prefix + "runsRequireToWin", 0);
+		PlayerPrefs.SetInt (prefix + "isBattingOnlySET", 0);
+		PlayerPrefs.SetInt (prefix + "isBowlingOnlySET", 0);
+		PlayerPrefs.SetInt (prefix + "isBattingBowlingSET", 0);
 	}
 	#endregion
 
