@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The fields, the start and the few methods that GameManager's files use and no file declares.
+// GameManager's fields, its start and the helpers its screens share.
 public partial class GameManager : MonoBehaviour
 {
 	public static GameManager SharedInstance;
@@ -420,7 +420,7 @@ public partial class GameManager : MonoBehaviour
 
 	#endregion
 
-	#region Methods the files call
+	#region Shared helpers
 
 	// Starts again the play mode chosen before the saved-match popup (its "start new" answer).
 	void LoadSelectedPlayMode()

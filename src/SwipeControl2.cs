@@ -2,7 +2,7 @@ using UnityEngine;
 
 // The scroll control of the swipe lists (SwipeScrollableObjects*): a horizontal swipe inside its mouse rect moves
 // currentValue one step (0..maxValue); smoothValue eases toward it each frame and places the list's items.
-// Written once; the other names the lists use are the same control.
+// SwipeControl1, 3, 4, 5, _QM_Player, _QM_Opponent and _Tour below are this control under the names the lists use.
 public class SwipeControl2 : MonoBehaviour
 {
 	public static SwipeControl2 SharedInstance;
